@@ -265,9 +265,9 @@ namespace PhoneticKeyboard
             if (SurfaceStringOffsetFromCenter.Count == 0) { return; }
             // Offsets are scaled absolutely: x_ord 3 with magnitude 2 stores 6, and whatever was
             // set before is replaced.
-            SurfaceStringOffsetFromCenter[(int)ActionKey.ordinary] = new PointF(x_ord * magnitude, y_ord * magnitude);
-            SurfaceStringOffsetFromCenter[(int)ActionKey.Alt] = new PointF(x_alt * magnitude, y_alt * magnitude);
-            SurfaceStringOffsetFromCenter[(int)ActionKey.Ctrl] = new PointF(x_ctrl * magnitude, y_ctrl * magnitude);
+            SurfaceStringOffsetFromCenter[(int)ActionKey.nonePressAdditional] = new PointF(x_ord * magnitude, y_ord * magnitude);
+            SurfaceStringOffsetFromCenter[(int)ActionKey.AltPressed] = new PointF(x_alt * magnitude, y_alt * magnitude);
+            SurfaceStringOffsetFromCenter[(int)ActionKey.controlPressed] = new PointF(x_ctrl * magnitude, y_ctrl * magnitude);
         }
         public void SetShowOffsetPosAdjust(
             float x_ord_del, float y_ord_del,
@@ -280,15 +280,15 @@ namespace PhoneticKeyboard
 
             // Deltas add to the current offset: an offset of 6 plus a delta of 1 with magnitude 2
             // gives 8. Repeated calls therefore accumulate.
-            SurfaceStringOffsetFromCenter[(int)ActionKey.ordinary] = new PointF(
-                SurfaceStringOffsetFromCenter[(int)ActionKey.ordinary].X + x_ord_del * magnitude,
-                SurfaceStringOffsetFromCenter[(int)ActionKey.ordinary].Y + y_ord_del * magnitude);
-            SurfaceStringOffsetFromCenter[(int)ActionKey.Alt] = new PointF(
-                SurfaceStringOffsetFromCenter[(int)ActionKey.Alt].X + x_alt_del * magnitude,
-                SurfaceStringOffsetFromCenter[(int)ActionKey.Alt].Y + y_alt_del * magnitude);
-            SurfaceStringOffsetFromCenter[(int)ActionKey.Ctrl] = new PointF(
-                SurfaceStringOffsetFromCenter[(int)ActionKey.Ctrl].X + x_ctrl_del * magnitude,
-                SurfaceStringOffsetFromCenter[(int)ActionKey.Ctrl].Y + y_ctrl_del * magnitude);
+            SurfaceStringOffsetFromCenter[(int)ActionKey.nonePressAdditional] = new PointF(
+                SurfaceStringOffsetFromCenter[(int)ActionKey.nonePressAdditional].X + x_ord_del * magnitude,
+                SurfaceStringOffsetFromCenter[(int)ActionKey.nonePressAdditional].Y + y_ord_del * magnitude);
+            SurfaceStringOffsetFromCenter[(int)ActionKey.AltPressed] = new PointF(
+                SurfaceStringOffsetFromCenter[(int)ActionKey.AltPressed].X + x_alt_del * magnitude,
+                SurfaceStringOffsetFromCenter[(int)ActionKey.AltPressed].Y + y_alt_del * magnitude);
+            SurfaceStringOffsetFromCenter[(int)ActionKey.controlPressed] = new PointF(
+                SurfaceStringOffsetFromCenter[(int)ActionKey.controlPressed].X + x_ctrl_del * magnitude,
+                SurfaceStringOffsetFromCenter[(int)ActionKey.controlPressed].Y + y_ctrl_del * magnitude);
         }
         public string GetSurface(ActionKey curAction)
         {
