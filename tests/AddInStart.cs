@@ -83,23 +83,26 @@ namespace Phonetic.Tests
             }
         }
 
-        /// <summary>
-        /// Standard output while the action runs, where the speech stand-in speaks.
-        /// </summary>
-        public static string Spoken(Action action)
+    }
+
+    /// <summary>
+    /// Standard output while it lives, where the speech stand-in speaks.
+    /// </summary>
+    internal sealed class SpokenText : IDisposable
+    {
+        private readonly TextWriter _original = Console.Out;
+        private readonly StringWriter _spoken = new StringWriter();
+
+        public SpokenText()
         {
-            TextWriter original = Console.Out;
-            var spoken = new StringWriter();
-            Console.SetOut(spoken);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetOut(original);
-            }
-            return spoken.ToString();
+            Console.SetOut(_spoken);
+        }
+
+        public string Text => _spoken.ToString();
+
+        public void Dispose()
+        {
+            Console.SetOut(_original);
         }
     }
 

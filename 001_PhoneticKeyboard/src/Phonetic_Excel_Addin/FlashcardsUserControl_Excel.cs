@@ -43,6 +43,10 @@ namespace Phonetic_Excel_Addin
             InitializeComponent();
 
             _appHandle = appHandle;
+            if ((appHandle as Microsoft.Office.Interop.Excel.Application)?.ActiveSheet is Worksheet sheet)
+            {
+                sheet.SelectionChange += SelectionChanged;
+            }
             RefreshSpeachAndPhonetic = false;
             _parentHwnd = parentWindowsHandle;
 
