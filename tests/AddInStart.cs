@@ -155,6 +155,7 @@ namespace Phonetic.Tests
         {
             string path = Dict + archive;
             Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.Delete(path);
             using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
             {
                 for (int i = 0; i < namesAndTexts.Length; i += 2)

@@ -195,7 +195,7 @@ namespace Phonetic_Excel_Addin
             System.Tuple<bool, string> hasCjkviPath = LanvaRen.AddinUtility.CheckAndMakeProgramDataPath("Phonetic", "COMMON", "Dict\\Cjkvi\\my_cjkvi\\");
             _cjkviVariantsMng.UnzipDestPathExist = hasCjkviPath.Item1;
             _cjkviVariantsMng.UnZipDestPath = hasCjkviPath.Item2;
-            bool hasCjkviFiles = (LanvaRen.AddinUtility.CheckAndMakeProgramData_UnzipFile("Phonetic", "COMMON", "Dict\\Cjkvi\\", "Unihan_Readings.txt"));
+            bool hasCjkviFiles = (LanvaRen.AddinUtility.CheckAndMakeProgramData_UnzipFile("Phonetic", "COMMON", "Dict\\Cjkvi\\my_cjkvi\\", "cjkvi-simplified.txt"));
             _cjkviVariantsMng.UnZipDataExist = hasCjkviFiles;
             if (_cjkviVariantsMng.UnZipDataExist == false)
             {
@@ -285,7 +285,7 @@ namespace Phonetic_Excel_Addin
                     _cjkviVariantsMng.DictDataLoadSuccess = false;
                 }
 
-                curProcNum += _unihan.ProcNum;
+                curProcNum += _variants.ProcNum;
                 if (progress != null)
                 {
                     progress.Report((float)(curProcNum * 100 / totalProcNum));

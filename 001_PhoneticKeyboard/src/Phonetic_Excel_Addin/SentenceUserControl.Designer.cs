@@ -105,7 +105,7 @@ namespace Phonetic_Excel_Addin
             var result5 = LanvaRen.AddinUtility.CheckAndMakeProgramDataPath("Phonetic", "COMMON", "Dict\\Cjkvi\\my_cjkvi\\");
             _cjkviVariantsMng.UnzipDestPathExist = result5.Item1;
             _cjkviVariantsMng.UnZipDestPath = result5.Item2;
-            bool result6 = LanvaRen.AddinUtility.CheckAndMakeProgramData_UnzipFile("Phonetic", "COMMON", "Dict\\Cjkvi\\", "Unihan_Readings.txt");
+            bool result6 = LanvaRen.AddinUtility.CheckAndMakeProgramData_UnzipFile("Phonetic", "COMMON", "Dict\\Cjkvi\\my_cjkvi\\", "cjkvi-simplified.txt");
             _cjkviVariantsMng.UnZipDataExist = result6;
             if (_cjkviVariantsMng.UnZipDataExist == false)
             {
@@ -163,7 +163,7 @@ namespace Phonetic_Excel_Addin
                 {
                     _cjkviVariantsMng.DictDataLoadSuccess = false;
                 }
-                totalProcPrev += _unihan.ProcNum;
+                totalProcPrev += _variants.ProcNum;
                 if (progress != null) progress.Report((float)(totalProcPrev * 100 / totalProc));
             }
 

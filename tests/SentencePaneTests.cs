@@ -1,0 +1,62 @@
+using System;
+using System.Windows.Forms;
+using Phonetic_Excel_Addin;
+using Xunit;
+
+namespace Phonetic.Tests
+{
+    public class SentencePaneTests : IDisposable
+    {
+        private readonly AddInStart _start;
+        private readonly SentenceUserControl _pane;
+
+        public SentencePaneTests()
+        {
+            Archives.All();
+            _start = new AddInStart();
+            _pane = _start.Pane<SentenceUserControl>(PaneIndex.SetenceAnalyzer);
+        }
+
+        public void Dispose()
+        {
+            _start.Dispose();
+        }
+
+        private T Control<T>(string name)
+        {
+            return Ui.Field<T>(_pane, name);
+        }
+
+        private string SplitAndInsert(string language, string text, bool multipleMark = false)
+        {
+            Control<ComboBox>("comboBoxLangSelect").SelectedItem = language;
+            Control<CheckBox>("checkBox_SimpleMultiple").Checked = multipleMark;
+            Control<TextBox>("textBox_Output").Text = "";
+            Control<TextBox>("textBox_Original").Text = text;
+            var split = Control<Button>("buttonSplit");
+            split.PerformClick();
+            Ui.Until(() => split.Enabled);
+            return Control<TextBox>("textBox_Output").Text;
+        }
+
+        [Fact]
+        public void EnglishSentencesAreEachFollowedByTheirPronunciationLine()
+        {
+            string output = SplitAndInsert("English", "Hello world. Hello there.");
+
+            Assert.Equal("Hello world\r\nhəlóʊ wə́ːrld \r\n\r\n Hello there\r\nhəlóʊ ----- \r\n\r\n", output);
+            Assert.Equal("Length : 00000025  (0.0%)", Control<Label>("labelOriginalLength").Text);
+            Assert.Equal("Length : " + output.Length.ToString("D8") + "  (0.0%)", Control<Label>("labelOutputLength").Text);
+            Assert.Equal("100.0%", Control<Label>("labelProgressConvert").Text);
+        }
+
+        [Theory]
+        [InlineData("Chinese - Simplified", true, "万。\r\nwàn*   \r\n\r\n萬。\r\n-   \r\n\r\n")]
+        [InlineData("Chinese - Simplified", false, "万。\r\nwàn   \r\n\r\n萬。\r\n-   \r\n\r\n")]
+        [InlineData("Chinese - Traditional", false, "万。\r\nwàn   \r\n\r\n萬。\r\nwàn   \r\n\r\n")]
+        public void ChineseSentencesAreEachFollowedByTheirReadings(string language, bool multipleMark, string expected)
+        {
+            Assert.Equal(expected, SplitAndInsert(language, "万。萬。", multipleMark));
+        }
+    }
+}
