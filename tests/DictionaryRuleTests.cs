@@ -148,5 +148,23 @@ namespace Phonetic.Tests
             Assert.Equal(new[] { "萬", "卍" }, variants.GetData("万", false, false, true, false, false, false));
             Assert.Empty(variants.GetData("万", false, false, false, true, false, true));
         }
+
+        [Fact]
+        public void AddinUtilityMakesPerOfficeFoldersUnderCommonApplicationData()
+        {
+            string common = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+            Assert.Equal(common + "\\ZaltaDor\\Phonetic\\Excel", LanvaRen.AddinUtility.GetProgramDataPathEachAddin("Phonetic", "excel"));
+            Assert.Equal("", LanvaRen.AddinUtility.GetProgramDataPathEachAddin("Phonetic", "Visio"));
+
+            Archives.Clear();
+            Tuple<bool, string> folder = LanvaRen.AddinUtility.CheckAndMakeProgramDataPath("Phonetic", "COMMON", "Dict\\CmuDict\\my_cmu\\");
+            Assert.True(folder.Item1);
+            Assert.True(Directory.Exists(folder.Item2));
+            Assert.Equal(Path.GetFullPath(Archives.Dict + "CmuDict/my_cmu"), Path.GetFullPath(folder.Item2));
+            Assert.False(LanvaRen.AddinUtility.CheckAndMakeProgramDataFile("Phonetic", "COMMON", "Dict\\CmuDict\\", "cmudict-master.zip").Item1);
+            Archives.Cmu("");
+            Assert.True(LanvaRen.AddinUtility.CheckAndMakeProgramDataFile("Phonetic", "COMMON", "Dict\\CmuDict\\", "cmudict-master.zip").Item1);
+            Assert.Equal(Tuple.Create(false, ""), LanvaRen.AddinUtility.CheckAndMakeProgramDataPath("Phonetic", "Visio"));
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Phonetic_Excel_Addin;
 using ScalarInputUserControl;
@@ -27,6 +28,38 @@ namespace Phonetic.Tests
 
                 scalar.Value = 0xDE3D;
                 Assert.Equal("Low Surrogate", surrogate.Text);
+
+                scalar.Value = 0x1D800;
+                Assert.Equal("\U0001D800", preview.Text);
+                Assert.Equal("", surrogate.Text);
+
+                // Past U+10FFFF there is no character: the last one stays.
+                scalar.Value = 0x110000;
+                Assert.Equal("\U0001D800", preview.Text);
+                Assert.Equal("", surrogate.Text);
+
+                var readOnly = Ui.Field<CheckBox>(pane, "checkBoxCopy");
+                readOnly.Checked = false;
+                Assert.False(preview.ReadOnly);
+                readOnly.Checked = true;
+                Assert.True(preview.ReadOnly);
+            }
+        }
+
+        [Fact]
+        public void BreakdownListsEachVisibleCharacterWithItsUnitsAndEmptyTextEmptiesIt()
+        {
+            using (var start = new AddInStart())
+            {
+                var pane = start.Pane<UnicodeScalarUserControl>(PaneIndex.ScalarInput);
+                var text = Ui.Field<TextBox>(pane, "textBoxSurrogateInput");
+                var list = Ui.Field<ListBox>(pane, "listBoxForOneCharacter");
+
+                text.Text = "\U00029E3Dか\u3099ʌ\u0301\u0301a";
+                Assert.Equal(new[] { "[\U00029E3D]  s[0]=0xD867 s[1]=0xDE3D", "[か\u3099]  s[0]=0x304B s[1]=0x3099", "[ʌ\u0301\u0301]  s[0]=0x28C s[1]=0x301 s[2]=0x301", "[a]  s[0]=0x61" }, list.Items.Cast<string>());
+
+                text.Text = "";
+                Assert.Empty(list.Items);
             }
         }
     }

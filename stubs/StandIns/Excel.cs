@@ -13,7 +13,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         public Application()
         {
-            MainWindow = new Form { Text = "Excel (stand-in)", Size = Screen.PrimaryScreen.Bounds.Size };
+            MainWindow = new Form { Text = "Excel (stand-in)", StartPosition = FormStartPosition.Manual, Bounds = Screen.PrimaryScreen.Bounds };
             ActiveSheet = new Worksheet(MainWindow);
         }
 
