@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -67,6 +68,29 @@ namespace Phonetic.Tests
                 Application.DoEvents();
                 Thread.Sleep(5);
             }
+        }
+
+        /// <summary>
+        /// Opens a modal dialog with the action, lets choose set its controls once it shows, and
+        /// closes it with the button named closeWith.
+        /// </summary>
+        public static void InDialog<TForm>(Action open, Action<TForm> choose, string closeWith) where TForm : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                TForm form = Application.OpenForms.OfType<TForm>().LastOrDefault();
+                if (form == null || !form.Visible)
+                {
+                    return;
+                }
+                timer.Stop();
+                choose(form);
+                form.Controls.Find(closeWith, true).OfType<Button>().Concat(form.Controls.OfType<Button>().Where(button => button.Text == closeWith)).First().PerformClick();
+            };
+            timer.Start();
+            open();
+            timer.Dispose();
         }
 
         /// <summary>

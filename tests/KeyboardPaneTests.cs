@@ -56,6 +56,9 @@ namespace Phonetic.Tests
             Control<CheckBox>("checkBox1").Checked = true;
             Click(10);
             Assert.Equal("qeʌ", Line);
+
+            Ui.InDialog(Control<Button>("buttonSelectFont").PerformClick, UnicodeScalarPaneTests.ChooseFont("DejaVu Serif"), "OK");
+            Assert.Equal("DejaVu Serif", Control<TextBox>("textBoxLineWrite").Font.Name);
         }
 
         [Theory]
@@ -92,26 +95,11 @@ namespace Phonetic.Tests
         }
 
         /// <summary>
-        /// Opens the settings dialog with the Setting button, lets the action set its controls, and
-        /// closes it with the given button.
+        /// Opens the settings dialog with the Setting button and closes it with the given button.
         /// </summary>
         private void Settings(Action<PhoneteicKeyboard_SettingForm> choose, string closeWith)
         {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
-            {
-                var form = Application.OpenForms.OfType<PhoneteicKeyboard_SettingForm>().SingleOrDefault();
-                if (form == null || !form.Visible)
-                {
-                    return;
-                }
-                timer.Stop();
-                choose(form);
-                Ui.Field<Button>(form, closeWith).PerformClick();
-            };
-            timer.Start();
-            Control<Button>("buttonSetting").PerformClick();
-            timer.Dispose();
+            Ui.InDialog(Control<Button>("buttonSetting").PerformClick, choose, closeWith);
         }
 
         [Fact]

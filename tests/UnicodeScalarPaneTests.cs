@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Phonetic_Excel_Addin;
@@ -43,7 +44,23 @@ namespace Phonetic.Tests
                 Assert.False(preview.ReadOnly);
                 readOnly.Checked = true;
                 Assert.True(preview.ReadOnly);
+
+                Ui.InDialog<Form>(Ui.Field<Button>(pane, "buttonForScalarFont").PerformClick, ChooseFont("DejaVu Serif"), "OK");
+                Assert.Equal("DejaVu Serif", preview.Font.Name);
+                Assert.Equal("DejaVu Serif", Ui.Field<Label>(pane, "labelFontName").Text);
             }
+        }
+
+        /// <summary>
+        /// Picks the font in the font dialog's list of font names.
+        /// </summary>
+        internal static Action<Form> ChooseFont(string name)
+        {
+            return dialog =>
+            {
+                ListBox names = dialog.Controls.OfType<ListBox>().First(list => list.FindStringExact(name) >= 0);
+                names.SelectedIndex = names.FindStringExact(name);
+            };
         }
 
         [Fact]
@@ -60,6 +77,9 @@ namespace Phonetic.Tests
 
                 text.Text = "";
                 Assert.Empty(list.Items);
+
+                Ui.InDialog(Ui.Field<Button>(pane, "buttonSurrogateFont").PerformClick, ChooseFont("DejaVu Serif"), "OK");
+                Assert.Equal("DejaVu Serif", text.Font.Name);
             }
         }
     }
