@@ -47,6 +47,32 @@ namespace Phonetic.Tests
         }
     }
 
+    /// <summary>
+    /// A test class of one pane: each test starts the add-in after laying out its archives.
+    /// </summary>
+    public abstract class PaneTests<TPane> : IDisposable where TPane : UserControl
+    {
+        internal readonly AddInStart Start;
+        internal readonly TPane Pane;
+
+        internal PaneTests(PaneIndex index, Action archives)
+        {
+            archives();
+            Start = new AddInStart();
+            Pane = Start.Pane<TPane>(index);
+        }
+
+        internal T Control<T>(string name)
+        {
+            return Ui.Field<T>(Pane, name);
+        }
+
+        public void Dispose()
+        {
+            Start.Dispose();
+        }
+    }
+
     internal static class Ui
     {
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
@@ -91,6 +117,18 @@ namespace Phonetic.Tests
             timer.Start();
             open();
             timer.Dispose();
+        }
+
+        /// <summary>
+        /// Picks the font in the font dialog's list of font names.
+        /// </summary>
+        public static Action<Form> ChooseFont(string name)
+        {
+            return dialog =>
+            {
+                ListBox names = dialog.Controls.OfType<ListBox>().First(list => list.FindStringExact(name) >= 0);
+                names.SelectedIndex = names.FindStringExact(name);
+            };
         }
 
         /// <summary>

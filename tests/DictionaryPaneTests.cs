@@ -6,26 +6,10 @@ using Xunit;
 
 namespace Phonetic.Tests
 {
-    public class DictionaryPaneTests : IDisposable
+    public class DictionaryPaneTests : PaneTests<PhoneticDictUserControl>
     {
-        private readonly AddInStart _start;
-        private readonly PhoneticDictUserControl _pane;
-
-        public DictionaryPaneTests()
+        public DictionaryPaneTests() : base(PaneIndex.PhoneticDictionary, Archives.All)
         {
-            Archives.All();
-            _start = new AddInStart();
-            _pane = _start.Pane<PhoneticDictUserControl>(PaneIndex.PhoneticDictionary);
-        }
-
-        public void Dispose()
-        {
-            _start.Dispose();
-        }
-
-        private T Control<T>(string name)
-        {
-            return Ui.Field<T>(_pane, name);
         }
 
         private TextBox Word => Control<TextBox>("textBoxTargetWord");

@@ -7,27 +7,10 @@ using Xunit;
 
 namespace Phonetic.Tests
 {
-    public class FlashcardsPaneTests : IDisposable
+    public class FlashcardsPaneTests : PaneTests<FlashcardsUserControl_Excel>
     {
-        private readonly AddInStart _start;
-        private readonly FlashcardsUserControl_Excel _pane;
-
-        public FlashcardsPaneTests()
+        public FlashcardsPaneTests() : base(PaneIndex.FlashcarsExcel, Archives.All)
         {
-            Archives.Clear();
-            Archives.Cmu("hello HH AH0 L OW1\nworld W ER1 L D\n");
-            _start = new AddInStart();
-            _pane = _start.Pane<FlashcardsUserControl_Excel>(PaneIndex.FlashcarsExcel);
-        }
-
-        public void Dispose()
-        {
-            _start.Dispose();
-        }
-
-        private T Control<T>(string name)
-        {
-            return Ui.Field<T>(_pane, name);
         }
 
         private void StartAt(int row, int column, int cells)
@@ -39,13 +22,13 @@ namespace Phonetic.Tests
 
         private object Cell(string address)
         {
-            return _start.Sheet.Range[address].Value;
+            return Start.Sheet.Range[address].Value;
         }
 
         [Fact]
         public void StartCellFollowsTheSpinBoxesAndASelectionMadeInTheSheet()
         {
-            var grid = _start.Excel.MainWindow.Controls.OfType<DataGridView>().Single();
+            var grid = Start.Excel.MainWindow.Controls.OfType<DataGridView>().Single();
 
             StartAt(3, 2, 1);
             Assert.Equal(2, grid.CurrentCell.RowIndex);
@@ -61,12 +44,12 @@ namespace Phonetic.Tests
         [Fact]
         public void GetPhoneticSymbolWritesKnownWordsBesideThemWhenVerticalAndBelowWhenHorizontal()
         {
-            _start.Sheet.Range["B3"].Value = "hello";
-            _start.Sheet.Range["B4"].Value = "xyzzy";
-            _start.Sheet.Range["B5"].Value = "world";
-            _start.Sheet.Range["B8"].Value = "world";
-            _start.Sheet.Range["C8"].Value = 12.0;
-            _start.Sheet.Range["D8"].Value = "hello";
+            Start.Sheet.Range["B3"].Value = "hello";
+            Start.Sheet.Range["B4"].Value = "xyzzy";
+            Start.Sheet.Range["B5"].Value = "world";
+            Start.Sheet.Range["B8"].Value = "world";
+            Start.Sheet.Range["C8"].Value = 12.0;
+            Start.Sheet.Range["D8"].Value = "hello";
             var button = Control<Button>("buttonGetPhoneticSymbol");
 
             StartAt(3, 2, 3);
@@ -88,10 +71,10 @@ namespace Phonetic.Tests
         [Fact]
         public void SpeechSelectsAndSpeaksEachNonEmptyCellInTurnAndStopHoldsItUntilRestart()
         {
-            _start.Sheet.Range["B3"].Value = "hello";
-            _start.Sheet.Range["B5"].Value = "unknown words too";
+            Start.Sheet.Range["B3"].Value = "hello";
+            Start.Sheet.Range["B5"].Value = "unknown words too";
             var selected = new List<string>();
-            _start.Sheet.SelectionChange += target => selected.Add(VSTO_Utility_For_Excel.ExcelUtilityClass.GetColumnString(target.Column) + target.Row);
+            Start.Sheet.SelectionChange += target => selected.Add(VSTO_Utility_For_Excel.ExcelUtilityClass.GetColumnString(target.Column) + target.Row);
             StartAt(3, 2, 3);
             var speech = Control<Button>("buttonSpeech");
 

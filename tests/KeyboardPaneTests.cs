@@ -8,26 +8,10 @@ using Xunit;
 
 namespace Phonetic.Tests
 {
-    public class KeyboardPaneTests : IDisposable
+    public class KeyboardPaneTests : PaneTests<PhoneticKeyboardUserControl>
     {
-        private readonly AddInStart _start;
-        private readonly PhoneticKeyboardUserControl _pane;
-
-        public KeyboardPaneTests()
+        public KeyboardPaneTests() : base(PaneIndex.PhoneticScreenKeyBoard, Archives.Clear)
         {
-            Archives.Clear();
-            _start = new AddInStart();
-            _pane = _start.Pane<PhoneticKeyboardUserControl>(PaneIndex.PhoneticScreenKeyBoard);
-        }
-
-        public void Dispose()
-        {
-            _start.Dispose();
-        }
-
-        private T Control<T>(string name)
-        {
-            return Ui.Field<T>(_pane, name);
         }
 
         private KeyBoardSetting Setting => Control<KeyBoardSetting>("_keyBoardSetting");
@@ -40,10 +24,10 @@ namespace Phonetic.Tests
         /// </summary>
         private void Click(int key)
         {
-            Cursor.Position = _pane.PointToScreen(Point.Round(Shapes[key].Center));
+            Cursor.Position = Pane.PointToScreen(Point.Round(Shapes[key].Center));
             Ui.Pump();
-            Ui.Call(_pane, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            Ui.Call(_pane, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Ui.Call(Pane, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Ui.Call(Pane, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
         [Fact]
@@ -57,7 +41,7 @@ namespace Phonetic.Tests
             Click(10);
             Assert.Equal("qeʌ", Line);
 
-            Ui.InDialog(Control<Button>("buttonSelectFont").PerformClick, UnicodeScalarPaneTests.ChooseFont("DejaVu Serif"), "OK");
+            Ui.InDialog(Control<Button>("buttonSelectFont").PerformClick, Ui.ChooseFont("DejaVu Serif"), "OK");
             Assert.Equal("DejaVu Serif", Control<TextBox>("textBoxLineWrite").Font.Name);
         }
 
@@ -82,7 +66,7 @@ namespace Phonetic.Tests
             KeyChar[] before = Keys;
 
             combo.SelectedItem = layout;
-            _pane.Refresh();
+            Pane.Refresh();
 
             Assert.Equal(rows, Setting.KeyRowNum);
             Assert.Equal(columns, Setting.KeyColNum);

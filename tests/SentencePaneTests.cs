@@ -5,26 +5,10 @@ using Xunit;
 
 namespace Phonetic.Tests
 {
-    public class SentencePaneTests : IDisposable
+    public class SentencePaneTests : PaneTests<SentenceUserControl>
     {
-        private readonly AddInStart _start;
-        private readonly SentenceUserControl _pane;
-
-        public SentencePaneTests()
+        public SentencePaneTests() : base(PaneIndex.SetenceAnalyzer, Archives.All)
         {
-            Archives.All();
-            _start = new AddInStart();
-            _pane = _start.Pane<SentenceUserControl>(PaneIndex.SetenceAnalyzer);
-        }
-
-        public void Dispose()
-        {
-            _start.Dispose();
-        }
-
-        private T Control<T>(string name)
-        {
-            return Ui.Field<T>(_pane, name);
         }
 
         private string SplitAndInsert(string language, string text, bool multipleMark = false)
