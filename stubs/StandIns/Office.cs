@@ -11,8 +11,6 @@ namespace Microsoft.Office.Core
 {
     public enum MsoCTPDockPosition
     {
-        msoCTPDockPositionLeft = 0,
-        msoCTPDockPositionTop = 1,
         msoCTPDockPositionRight = 2,
         msoCTPDockPositionBottom = 3,
     }
@@ -26,16 +24,14 @@ namespace Microsoft.Office.Tools
         private bool _visible;
         private MsoCTPDockPosition _dockPosition;
 
-        internal CustomTaskPane(UserControl control, string title, Panel frame)
+        internal CustomTaskPane(UserControl control, Panel frame)
         {
             Control = control;
-            Title = title;
             _frame = frame;
             DockPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
         }
 
         public UserControl Control { get; }
-        public string Title { get; }
 
         public bool Visible
         {
@@ -49,8 +45,7 @@ namespace Microsoft.Office.Tools
             set
             {
                 _dockPosition = value;
-                DockStyle[] docks = { DockStyle.Left, DockStyle.Top, DockStyle.Right, DockStyle.Bottom };
-                _frame.Dock = docks[(int)value];
+                _frame.Dock = value == MsoCTPDockPosition.msoCTPDockPositionBottom ? DockStyle.Bottom : DockStyle.Right;
                 // The pane docked last takes the outer edge of the window.
                 _frame.SendToBack();
             }
@@ -80,7 +75,7 @@ namespace Microsoft.Office.Tools
             frame.Controls.Add(control);
             frame.Controls.Add(caption);
             _window.Controls.Add(frame);
-            var pane = new CustomTaskPane(control, title, frame);
+            var pane = new CustomTaskPane(control, frame);
             _panes.Add(pane);
             return pane;
         }
