@@ -55,6 +55,8 @@ namespace Phonetic.Tests
                 Assert.Equal("həlóʊ", Ui.Field<PhoneticDictionary.PhoneticDict>(dictionary, "_cmu").Dict["hello"]);
                 Assert.Equal("wàn", Ui.Field<PhoneticDictionary.PhoneticDictUnihan>(dictionary, "_unihan").Mandarin["万"]);
                 Assert.Equal("萬", Ui.Field<PhoneticDictionary.VariantsDict>(dictionary, "_variants").CjkviSimplified["万"]);
+                var flashcards = start.Pane<FlashcardsUserControl_Excel>(PaneIndex.FlashcarsExcel);
+                Assert.Equal("həlóʊ", Ui.Field<PhoneticDictionary.PhoneticDict>(flashcards, "_cmu").Dict["hello"]);
             }
         }
 

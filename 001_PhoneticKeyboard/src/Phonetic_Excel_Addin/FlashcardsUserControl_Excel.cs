@@ -92,7 +92,7 @@ namespace Phonetic_Excel_Addin
                 return false;
             }
 
-            bool unZip = LanvaRen.AddinUtility.CheckAndMakeProgramData_UnzipFile("Phonetic", "COMMON", "Dict\\CmuDict\\", "cmudict.dict");
+            bool unZip = LanvaRen.AddinUtility.CheckAndMakeProgramData_UnzipFile("Phonetic", "COMMON", "Dict\\CmuDict\\my_cmu\\", "cmudict.dict");
             _unZipCmuDictExist = unZip;
             Tuple<bool, string> preparationKneserNey = LanvaRen.AddinUtility.CheckAndMakeProgramDataPath("Phonetic", "COMMON", @"Dict\CmuDict\my_cmu\");
             if (!_unZipCmuDictExist)
