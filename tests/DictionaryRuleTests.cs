@@ -51,7 +51,7 @@ namespace Phonetic.Tests
         [Fact]
         public void MakeDictConvertsPhonesSkipsApostropheLinesCutsCommentsAndDropsUnknownPhones()
         {
-            WriteFile("cmudict.dict", "'bout B AW1 T\nhello HH AH0 L OW1\nd'artagnan D AH0 T AE1 N Y AH0 N # foreign french\nodd Q1 D\nthe(2) DH IY0\n");
+            WriteFile("cmudict.dict", "'bout B AW1 T\n\nhello HH AH0 L OW1\nd'artagnan D AH0 T AE1 N Y AH0 N # foreign french\nodd Q1 D\nthe(2) DH IY0\n");
 
             PhoneticDict dict = PhoneticDictUtility.MakeDict(_folder);
 
@@ -94,8 +94,8 @@ namespace Phonetic.Tests
         {
             string unihan = Path.Combine(_folder, "unihan");
             Directory.CreateDirectory(unihan);
-            File.WriteAllText(Path.Combine(unihan, "Unihan_Variants.txt"), "# comment\nU+4E07\tkTraditionalVariant\tU+842C\nU+4E07\tkZVariant\tU+4E07<kHKGlyph\n");
-            WriteFile("cjkvi-simplified.txt", "# comment\ncjkvi header\n万,cjkvi/simplified,萬\n");
+            File.WriteAllText(Path.Combine(unihan, "Unihan_Variants.txt"), "# comment\n\nU+4E07\tkTraditionalVariant\tU+842C\nU+4E07\tkZVariant\tU+4E07<kHKGlyph\n");
+            WriteFile("cjkvi-simplified.txt", "# comment\n\ncjkvi header\n万,cjkvi/simplified,萬\n");
             WriteFile("cjkvi-variants.txt", "萬,cjkvi/variant,万\n");
             WriteFile("dypytz-variants.txt", "丟,dypytz/variant,丢\n");
             WriteFile("hydzd-variants.txt", "乾,hydzd/simplified,干,extra\n");

@@ -368,9 +368,8 @@ namespace PhoneticDictionary
                     {
                         processingNum++;
 
-                        // Lines beginning with an apostrophe are skipped. An empty line throws on
-                        // Substring, and the catch then aborts the whole load, leaving Dict unset.
-                        if (line.Substring(0, 1) != "'")
+                        // Empty lines and lines beginning with an apostrophe are skipped.
+                        if (line.Length != 0 && line.Substring(0, 1) != "'")
                         {
                             dataSet.Add(line);
                         }
@@ -449,8 +448,7 @@ namespace PhoneticDictionary
                 {
                     _ = e.Message;
                     errNum++;
-                    // Failed lines are concatenated with no separator, and neither errorString nor
-                    // errNum is returned.
+                    // Failed lines are concatenated with no separator and returned in ErrWordList.
                     errorString += element;
                 }
             }
@@ -464,6 +462,7 @@ namespace PhoneticDictionary
 
             // Return
             retData.Dict = dict;
+            retData.ErrWordList = errorString;
             retData.ElapesMillsec_ReadData = sw_loadFile.ElapsedMilliseconds;
             retData.ElapesMillsec_ConvertData = sw_convert.ElapsedMilliseconds;
             retData.ProcNum = processingNum;
@@ -854,9 +853,8 @@ namespace PhoneticDictionary
                     string line = "";
                     while ((line = sr.ReadLine()) != null)
                     {
-                        // An empty line throws here. The catch below swallows it and keeps
-                        // whatever lines were read so far, so parsing continues on a partial file.
-                        if (line.Substring(0, 1) != "#")
+                        // Empty lines and comment lines are skipped.
+                        if (line.Length != 0 && line.Substring(0, 1) != "#")
                         {
                             rawNumUniList.Add(line);
                         }
@@ -1046,12 +1044,10 @@ namespace PhoneticDictionary
                     string line = "";
                     while ((line = sr.ReadLine()) != null)
                     {
-                        if (line.Substring(0, 1) != "#")
+                        // Empty lines, comment lines and the "cjkvi" header lines are skipped.
+                        if (line.Length != 0 && line.Substring(0, 1) != "#")
                         {
-                            // Substring(0, 5) throws on non-empty lines shorter than 5 chars, and
-                            // an empty line throws on Substring(0, 1). The catch then abandons the
-                            // whole file and returns an empty dictionary.
-                            if (line.Substring(0, 5) != "cjkvi")
+                            if (!line.StartsWith("cjkvi"))
                             {
                                 lines.Add(line);
                             }
@@ -1097,10 +1093,9 @@ namespace PhoneticDictionary
                         // retVal.
                         try
                         {
-                            // This offset assumes the line is "<key><tag><value>" with a
-                            // one-code-unit key. An astral key shifts the slice by one, leaving a
-                            // leading comma or tag character, which the length check then rejects.
-                            retVal = eachLine.Remove(0, varientsMetaString[i].Length + 1);
+                            // The line is "<key><tag><value>", so the value starts after the key
+                            // and the tag, whether the key is one or two code units.
+                            retVal = eachLine.Remove(0, flagPos + varientsMetaString[i].Length);
                             // Validate.
                             if (1 <= retVal.Length && retVal.Length <= 2)
                             {
@@ -1203,7 +1198,7 @@ namespace PhoneticDictionary
                             // Unlike the simplified parser, the key keeps any commas before the
                             // tag. Since the tag starts with a comma, the key is normally just the
                             // raw text before it.
-                            retVal = eachLine.Remove(0, varientsMetaString[i].Length + 1);
+                            retVal = eachLine.Remove(0, flagPos + varientsMetaString[i].Length);
                             // Validate.
                             if (1 <= retVal.Length && retVal.Length <= 2)
                             {
@@ -1304,7 +1299,7 @@ namespace PhoneticDictionary
                         // retVal.
                         try
                         {
-                            retVal = eachLine.Remove(0, varientsMetaString[i].Length + 1);
+                            retVal = eachLine.Remove(0, flagPos + varientsMetaString[i].Length);
                             // Validate.
                             if (1 <= retVal.Length && retVal.Length <= 2)
                             {
@@ -1717,7 +1712,7 @@ namespace PhoneticDictionary
                             string[] otherChs = null;
                             try
                             {
-                                otherChs = data[eachKey].Split(new string[] { ",", }, StringSplitOptions.RemoveEmptyEntries);
+                                otherChs = data[eachCh].Split(new string[] { ",", }, StringSplitOptions.RemoveEmptyEntries);
                                 for (int i = 0; i < otherChs.Length; i++)
                                 {
                                     valueParsed += "," + otherChs[i];
@@ -1768,10 +1763,7 @@ namespace PhoneticDictionary
                         string[] otherChs = null;
                         try
                         {
-                            // otherChs is split from eachCh, not otherValue. So within this loop
-                            // it always equals ereChs, and the "included" test compares the list
-                            // with itself.
-                            otherChs = eachCh.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                            otherChs = otherValue.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
                         }
                         catch (Exception e)
                         {
@@ -1912,13 +1904,12 @@ namespace PhoneticDictionary
         // Union dictionalies.
         public static Dictionary<string, string> UnionDict_ValueToKey(Dictionary<string, string> unionDict, Dictionary<string, string> baseDictA, Dictionary<string, string> baseDictB)
         {
-            List<string> values = new List<string>(baseDictA.Values);
-            foreach (var value in values)
+            foreach (var pair in new List<KeyValuePair<string, string>>(baseDictA))
             {
-                // First looks a key up by its value. If two keys in baseDictA share the same value
-                // string, both iterations resolve to the first key, so the second key is never
-                // propagated.
-                var key = baseDictA.First(x => x.Value == value).Key;
+                // Each key is taken with its own value, so keys that share a value string are
+                // each propagated.
+                var value = pair.Value;
+                var key = pair.Key;
 
                 // Parese
                 string[] chList = null;

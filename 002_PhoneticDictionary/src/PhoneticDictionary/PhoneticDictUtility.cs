@@ -46,9 +46,7 @@ namespace PhoneticDictionary
                 sw.Stop();
 
                 flag = true;
-                // Elapsed.Milliseconds is only the millisecond component, so an extraction taking
-                // 2.5 s reports 500[ms]; TotalMilliseconds would be needed for the full duration.
-                bodyText = sw.Elapsed.Milliseconds + "[ms]";
+                bodyText = sw.ElapsedMilliseconds + "[ms]";
 
             }
             catch (Exception ex)
@@ -317,9 +315,8 @@ namespace PhoneticDictionary
                     while ((tmpRead = sr.ReadLine()) != null)
                     {
                         processNum++;
-                        // Substring(0, 1) throws on an empty line, and the exception ends the
-                        // whole read through the catch below, returning only the error message.
-                        if (tmpRead.Substring(0, 1) != "'") readData.Add(tmpRead);
+                        // Empty lines and lines beginning with an apostrophe are skipped.
+                        if (tmpRead.Length != 0 && tmpRead.Substring(0, 1) != "'") readData.Add(tmpRead);
                     }
                 }
             }
@@ -632,9 +629,8 @@ namespace PhoneticDictionary
                     var tmpRead = "";
                     while ((tmpRead = sr.ReadLine()) != null)
                     {
-                        // Substring(0, 1) throws on an empty line; the catch then stops reading,
-                        // and only the lines read so far are parsed.
-                        if (tmpRead.Substring(0, 1) != "#") readData.Add(tmpRead);
+                        // Empty lines and comment lines are skipped.
+                        if (tmpRead.Length != 0 && tmpRead.Substring(0, 1) != "#") readData.Add(tmpRead);
                     }
                 }
             }
@@ -789,9 +785,8 @@ namespace PhoneticDictionary
                     var tmpRead = "";
                     while ((tmpRead = sr.ReadLine()) != null)
                     {
-                        // Substring(0, 5) throws on lines shorter than five characters, and also
-                        // on empty lines, which ends reading through the catch.
-                        if (tmpRead.Substring(0, 1) != "#" && tmpRead.Substring(0, 5) != "cjkvi") fullReadData.Add(tmpRead);
+                        // Empty lines, comment lines and the "cjkvi" header lines are skipped.
+                        if (tmpRead.Length != 0 && tmpRead.Substring(0, 1) != "#" && !tmpRead.StartsWith("cjkvi")) fullReadData.Add(tmpRead);
                     }
                 }
             }
@@ -831,10 +826,8 @@ namespace PhoneticDictionary
 
                     try
                     {
-                        // The value is taken as everything after the first relation-tag length
-                        // plus one, which equals the text after the tag only when the key is a
-                        // single UTF-16 unit.
-                        value = targetStr.Remove(0, stringToCompare[i].Length + 1);
+                        // The value is the text after the key and the relation tag.
+                        value = targetStr.Remove(0, idx + stringToCompare[i].Length);
 
                         // Only values one or two UTF-16 units long, that is one character or one
                         // surrogate pair, are accepted; longer remainders are dropped.
@@ -922,7 +915,7 @@ namespace PhoneticDictionary
 
                     try
                     {
-                        value = targetStr.Remove(0, stringToCompare[i].Length + 1);
+                        value = targetStr.Remove(0, idx + stringToCompare[i].Length);
 
                         if (value.Length >= 1 && value.Length <= 2) flag_registerTolist = true;
                     }
@@ -1002,7 +995,7 @@ namespace PhoneticDictionary
 
                     try
                     {
-                        value = targetStr.Remove(0, stringToCompare[i].Length + 1);
+                        value = targetStr.Remove(0, idx + stringToCompare[i].Length);
 
                         if (value.Length >= 1 && value.Length <= 2) flag_registerTolist = true;
                     }
@@ -1512,13 +1505,12 @@ namespace PhoneticDictionary
         /// </summary>
         public static Dictionary<string, string> UnionDict_ValueToKey(Dictionary<string, string> unionDict,Dictionary<string, string> baseDictA, Dictionary<string, string> baseDictB)
         {
-            var valuesListA = new List<string>(baseDictA.Values);
-
-            foreach (var valuesA in valuesListA)
+            foreach (var pairA in new List<KeyValuePair<string, string>>(baseDictA))
             {
-                // The key is looked up by value, so keys in A with identical value strings all
-                // resolve to the first such key.
-                var keyA = baseDictA.First(x => ( x.Value == valuesA)).Key;
+                // Each key is taken with its own value, so keys in A with identical value strings
+                // are each propagated.
+                var valuesA = pairA.Value;
+                var keyA = pairA.Key;
 
                 string[] elementsA = null;
                 try
