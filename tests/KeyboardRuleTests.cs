@@ -85,6 +85,19 @@ namespace Phonetic.Tests
             Assert.Equal("", blank.GetOutput(ActionKey.nonePressAdditional));
         }
 
+        [Fact]
+        public void IpaAndPinyinIpaLayoutsTypeTheirOwnSymbols()
+        {
+            Assert.Equal("ˌ", KeyCharFactory.Create_IpaOther(KeyCharFactory.CreateFundamentalKeys_12()).First(key => key.FundamentalKey == "w").GetOutput(ActionKey.nonePressAdditional));
+            Assert.Equal("œ", KeyCharFactory.Crearte_IpaVowels(KeyCharFactory.CreateFundamentalKeys_12_plus()).First(key => key.FundamentalKey == "z_2").GetOutput(ActionKey.AltPressed));
+
+            KeyChar[] pinyin = KeyCharFactory.CreatePinyinIPA_10();
+            Assert.Equal("1234567890", string.Concat(pinyin.Take(10).Select(key => key.GetSurface(ActionKey.nonePressAdditional))));
+            Assert.Equal("˥˩", pinyin[3].GetOutput(ActionKey.AltPressed));
+            Assert.Equal("d", pinyin[22].GetSurface(ActionKey.nonePressAdditional));
+            Assert.Equal("t", pinyin[22].GetOutput(ActionKey.AltPressed));
+        }
+
         [Theory]
         [InlineData(150, 1.5f, 150)]
         [InlineData(75, 0.75f, 75)]

@@ -102,9 +102,8 @@ namespace PhoneticKeyboard
         }
 
         /// <summary>
-        /// Builds the 10-column grid: ten number keys and three 10-key letter rows. The bottom row
-        /// uses "&lt;" and "&gt;" where the 10_plus grid uses "," and ".", so fill methods that set
-        /// "," or "." do not reach this grid. Slots 40 to 49 stay unlabelled.
+        /// Builds the 10-column grid: ten number keys and three 10-key letter rows. Slots 40 to 49
+        /// stay unlabelled.
         /// </summary>
         public static KeyChar[] CreateFundamentalKeys_10(float magnitude = 1)
         {
@@ -159,10 +158,8 @@ namespace PhoneticKeyboard
                 fundamentalKeys_Basic[34].SetFundamentalKey("b");
                 fundamentalKeys_Basic[35].SetFundamentalKey("n");
                 fundamentalKeys_Basic[36].SetFundamentalKey("m");
-                // These labels are "<" and ">", not "," and "."; a fill method that sets "," or
-                // "." finds no match in this grid.
-                fundamentalKeys_Basic[37].SetFundamentalKey("<");
-                fundamentalKeys_Basic[38].SetFundamentalKey(">");
+                fundamentalKeys_Basic[37].SetFundamentalKey(",");
+                fundamentalKeys_Basic[38].SetFundamentalKey(".");
                 fundamentalKeys_Basic[39].SetFundamentalKey("/");
 
                 // The offsets are the same as the 12-column grid, so both plain grids line up the
@@ -783,8 +780,7 @@ namespace PhoneticKeyboard
         /// <summary>
         /// This overload fills a caller-supplied array in place and returns that same array. The
         /// array must have at least 50 entries, all non-null; otherwise the write or offset loop
-        /// throws and null is returned after the earlier slots have already been changed. Keys "6"
-        /// and "7" are left empty here, unlike the overload that builds its own array.
+        /// throws and null is returned after the earlier slots have already been changed.
         /// </summary>
         public static KeyChar[] CreateEnglish_10(KeyChar[] fundamentalKey, float magnitude = 1)
         {
@@ -810,10 +806,10 @@ namespace PhoneticKeyboard
                     fundamentalKey[4].SetData2("5", "数字キー", true, "⤴", "曲がり矢印下がる", true);
 
                     // 6
-                    fundamentalKey[5].SetData2("6", "数字キー", true, string.Empty, string.Empty, true);
+                    fundamentalKey[5].SetData2("6", "数字キー", true, "ɪ", "Latin letter small capital i", true);
 
                     // 7
-                    fundamentalKey[6].SetData2("7", "数字キー", true, string.Empty, string.Empty, true);
+                    fundamentalKey[6].SetData2("7", "数字キー", true, "ʊ", "LATIN SMALL LETTER UPSILON", true);
 
                     // 8
                     fundamentalKey[7].SetData2("8", "数字キー", true, string.Empty, string.Empty, true);
@@ -1497,35 +1493,35 @@ namespace PhoneticKeyboard
                         string.Empty, string.Empty,"˨˩˦", "上声");
 
                     // 4
-                    fundamentalKeys_pinyinIPA[3].SetData2("4", "数字キー", true, "˨˥˨", "去声", false,
-                        string.Empty, string.Empty,"˨˥˨", "去声");
-
-                    // 4
-                    fundamentalKeys_pinyinIPA[4].SetData2("4", "数字キー", true, "◌¹", "DOTTED CIRCLE＋SUPERSCRIPT ONE 点線の○は表示用", false,
-                        string.Empty, string.Empty,"¹", "SUPERSCRIPT ONE");
+                    fundamentalKeys_pinyinIPA[3].SetData2("4", "数字キー", true, "˥˩", "去声", false,
+                        string.Empty, string.Empty,"˥˩", "去声");
 
                     // 5
-                    fundamentalKeys_pinyinIPA[5].SetData2("5", "数字キー", true, "◌²", "DOTTED CIRCLE＋SUPERSCRIPT TWO 点線の○は表示用", false,
-                        string.Empty, string.Empty, "²", "SUPERSCRIPT TWO");
+                    fundamentalKeys_pinyinIPA[4].SetData2("5", "数字キー", true, "◌¹", "DOTTED CIRCLE＋SUPERSCRIPT ONE 点線の○は表示用", false,
+                        string.Empty, string.Empty,"¹", "SUPERSCRIPT ONE");
 
                     // 6
-                    fundamentalKeys_pinyinIPA[6].SetData2("6", "数字キー", true, "◌³", "DOTTED CIRCLE＋SUPERSCRIPT THREE 点線の○は表示用", false,
-                        string.Empty, string.Empty, "³", "SUPERSCRIPT THREE");
+                    fundamentalKeys_pinyinIPA[5].SetData2("6", "数字キー", true, "◌²", "DOTTED CIRCLE＋SUPERSCRIPT TWO 点線の○は表示用", false,
+                        string.Empty, string.Empty, "²", "SUPERSCRIPT TWO");
 
                     // 7
-                    fundamentalKeys_pinyinIPA[7].SetData2("7", "数字キー", true, "◌⁴", "DOTTED CIRCLE＋SUPERSCRIPT FOUR 点線の○は表示用", false,
-                        string.Empty, string.Empty, "⁴", "SUPERSCRIPT FOUR");
+                    fundamentalKeys_pinyinIPA[6].SetData2("7", "数字キー", true, "◌³", "DOTTED CIRCLE＋SUPERSCRIPT THREE 点線の○は表示用", false,
+                        string.Empty, string.Empty, "³", "SUPERSCRIPT THREE");
 
                     // 8
-                    fundamentalKeys_pinyinIPA[8].SetData2("9", "数字キー", true, string.Empty, string.Empty, true);
+                    fundamentalKeys_pinyinIPA[7].SetData2("8", "数字キー", true, "◌⁴", "DOTTED CIRCLE＋SUPERSCRIPT FOUR 点線の○は表示用", false,
+                        string.Empty, string.Empty, "⁴", "SUPERSCRIPT FOUR");
 
                     // 9
-                    fundamentalKeys_pinyinIPA[9].SetData2("0", "数字キー", true, string.Empty, string.Empty, true);
+                    fundamentalKeys_pinyinIPA[8].SetData2("9", "数字キー", true, string.Empty, string.Empty, true);
 
                     // 0
-                    fundamentalKeys_pinyinIPA[10].SetData2("-", "数字キー", true, string.Empty, string.Empty, true);
+                    fundamentalKeys_pinyinIPA[9].SetData2("0", "数字キー", true, string.Empty, string.Empty, true);
 
                     // -
+                    fundamentalKeys_pinyinIPA[10].SetData2("-", "数字キー", true, string.Empty, string.Empty, true);
+
+                    // ^
                     fundamentalKeys_pinyinIPA[11].SetData2("^", "数字キー", true, string.Empty, string.Empty, true);
                 }
 
@@ -1580,7 +1576,7 @@ namespace PhoneticKeyboard
                     fundamentalKeys_pinyinIPA[25].SetData2("s", "ベースキー", true, "s", "s", true);
 
                     // d
-                    fundamentalKeys_pinyinIPA[26].SetData2("t", "ベースキー", true, "d", "d", true);
+                    fundamentalKeys_pinyinIPA[26].SetData2("d", "ベースキー", true, "t", "t", true);
 
                     // f
                     fundamentalKeys_pinyinIPA[27].SetData2("f", "ベースキー", true, string.Empty, string.Empty, true);
@@ -1740,29 +1736,29 @@ namespace PhoneticKeyboard
                         string.Empty, string.Empty, "˨˩˦", "上声");
 
                     // 4
-                    fundamentalKeys_pinyinIPA[3].SetData2("4", "数字キー", true, "˨˥˨", "去声", false,
-                        string.Empty, string.Empty, "˨˥˨", "去声");
-
-                    // 4
-                    fundamentalKeys_pinyinIPA[4].SetData2("4", "数字キー", true, "◌¹", "DOTTED CIRCLE＋SUPERSCRIPT ONE 点線の○は表示用", false,
-                        string.Empty, string.Empty, "¹", "SUPERSCRIPT ONE");
+                    fundamentalKeys_pinyinIPA[3].SetData2("4", "数字キー", true, "˥˩", "去声", false,
+                        string.Empty, string.Empty, "˥˩", "去声");
 
                     // 5
-                    fundamentalKeys_pinyinIPA[5].SetData2("5", "数字キー", true, "◌²", "DOTTED CIRCLE＋SUPERSCRIPT TWO 点線の○は表示用", false,
-                        string.Empty, string.Empty, "²", "SUPERSCRIPT TWO");
+                    fundamentalKeys_pinyinIPA[4].SetData2("5", "数字キー", true, "◌¹", "DOTTED CIRCLE＋SUPERSCRIPT ONE 点線の○は表示用", false,
+                        string.Empty, string.Empty, "¹", "SUPERSCRIPT ONE");
 
                     // 6
-                    fundamentalKeys_pinyinIPA[6].SetData2("6", "数字キー", true, "◌³", "DOTTED CIRCLE＋SUPERSCRIPT THREE 点線の○は表示用", false,
-                        string.Empty, string.Empty, "³", "SUPERSCRIPT THREE");
+                    fundamentalKeys_pinyinIPA[5].SetData2("6", "数字キー", true, "◌²", "DOTTED CIRCLE＋SUPERSCRIPT TWO 点線の○は表示用", false,
+                        string.Empty, string.Empty, "²", "SUPERSCRIPT TWO");
 
                     // 7
-                    fundamentalKeys_pinyinIPA[7].SetData2("7", "数字キー", true, "◌⁴", "DOTTED CIRCLE＋SUPERSCRIPT FOUR 点線の○は表示用", false,
-                        string.Empty, string.Empty, "⁴", "SUPERSCRIPT FOUR");
+                    fundamentalKeys_pinyinIPA[6].SetData2("7", "数字キー", true, "◌³", "DOTTED CIRCLE＋SUPERSCRIPT THREE 点線の○は表示用", false,
+                        string.Empty, string.Empty, "³", "SUPERSCRIPT THREE");
 
                     // 8
-                    fundamentalKeys_pinyinIPA[8].SetData2("9", "数字キー", true, string.Empty, string.Empty, true);
+                    fundamentalKeys_pinyinIPA[7].SetData2("8", "数字キー", true, "◌⁴", "DOTTED CIRCLE＋SUPERSCRIPT FOUR 点線の○は表示用", false,
+                        string.Empty, string.Empty, "⁴", "SUPERSCRIPT FOUR");
 
                     // 9
+                    fundamentalKeys_pinyinIPA[8].SetData2("9", "数字キー", true, string.Empty, string.Empty, true);
+
+                    // 0
                     fundamentalKeys_pinyinIPA[9].SetData2("0", "数字キー", true, string.Empty, string.Empty, true);
                 }
 
@@ -1813,7 +1809,7 @@ namespace PhoneticKeyboard
                     fundamentalKeys_pinyinIPA[21].SetData2("s", "ベースキー", true, "s", "s", true);
 
                     // d
-                    fundamentalKeys_pinyinIPA[22].SetData2("t", "ベースキー", true, "d", "d", true);
+                    fundamentalKeys_pinyinIPA[22].SetData2("d", "ベースキー", true, "t", "t", true);
 
                     // f
                     fundamentalKeys_pinyinIPA[23].SetData2("f", "ベースキー", true, string.Empty, string.Empty, true);
@@ -3878,7 +3874,7 @@ namespace PhoneticKeyboard
                     SetKeyChar(key48, keyChars);
 
                     KeyChar key49 = new KeyChar("z_2", "ɛ", string.Empty,
-                        true, "oe", string.Empty, true);
+                        true, "œ", string.Empty, true);
 
                     KeyChar key50 = new KeyChar("x_2", "", string.Empty,
                         true, "", string.Empty, true);
@@ -4503,9 +4499,8 @@ namespace PhoneticKeyboard
                     KeyChar key13 = new KeyChar("q", "◌ˈ", "",
                         false, string.Empty, string.Empty, true, "ˈ");
 
-                    // "q" and "w" are given identical data, so both keys enter the same mark.
-                    KeyChar key14 = new KeyChar("w", "◌ˈ", "",
-                        false, string.Empty, string.Empty, true, "ˈ");
+                    KeyChar key14 = new KeyChar("w", "◌ˌ", "",
+                        false, string.Empty, string.Empty, true, "ˌ");
 
                     KeyChar key15 = new KeyChar("e", "◌ː", "",
                          false, string.Empty, string.Empty, true, "ː");

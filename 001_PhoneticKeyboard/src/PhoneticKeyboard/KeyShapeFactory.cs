@@ -119,6 +119,7 @@ namespace PhoneticKeyboard
                         newpath.AddArc(InnerRrectpt[4 * 3 + 2].X, InnerRrectpt[4 * 3 + 2].Y, InnerRrectpt[4 * 3 + 3].X, InnerRrectpt[4 * 3 + 3].Y, 270, -90);
                         newpath.CloseFigure();
                         newkeyshapearray[c + r * colquantity].KeyRegion = new Region(newpath);
+                        newpath.Dispose();
 
                     }
                 }
@@ -230,6 +231,7 @@ namespace PhoneticKeyboard
                         newpath.AddLine(InnerHexagonal[5].X, InnerHexagonal[5].Y, InnerHexagonal[0].X, InnerHexagonal[0].Y);
                         newpath.CloseFigure();
                         newkeyshapearray[c + r * colquantity].KeyRegion = new Region(newpath);
+                        newpath.Dispose();
                     }
                 }
             }
@@ -312,6 +314,7 @@ namespace PhoneticKeyboard
                         newpath.AddEllipse(lx, ly, width, height);
                         newpath.CloseFigure();
                         newkeyshapearray[c + r * colquantity].KeyRegion = new System.Drawing.Region(newpath);
+                        newpath.Dispose();
                     }
                 }
             }

@@ -148,6 +148,7 @@ namespace PhoneticKeyboard
                         System.Drawing.Drawing2D.LinearGradientBrush lgb1 = new System.Drawing.Drawing2D.LinearGradientBrush(keyShapes[cnt].GradationRect,
                             Color.FromArgb(255, 0, 0, 245), Color.FromArgb(255, 0, 0, 180), LinearGradientMode.Vertical);
                         e.Graphics.FillRegion(lgb1, re);
+                        lgb1.Dispose();
                     }
 
                     // Alt状態に応じた文字
@@ -168,7 +169,9 @@ namespace PhoneticKeyboard
                     }
                 }
             }
-
+            bKeytop.Dispose();
+            bCharTop.Dispose();
+            bCharBack.Dispose();
         }
 
         private void CheckBox1_CheckedChanged(object sender, EventArgs e)

@@ -421,7 +421,7 @@ namespace PhoneticKeyboard
             assignedString[0, 0, 1] = "˥";
             assignedString[1, 0, 1] = "˧˥";
             assignedString[2, 0, 1] = "˨˩˦";
-            assignedString[3, 0, 1] = "˨˥˨";
+            assignedString[3, 0, 1] = "˥˩";
             assignedString[4, 0, 1] = "¹";
             assignedString[5, 0, 1] = "²";
             assignedString[6, 0, 1] = "³";
