@@ -43,4 +43,25 @@ namespace Phonetic.Tests
             Assert.Equal(expected, SplitAndInsert(language, "万。萬。", multipleMark));
         }
     }
+
+    public class SentencePaneWithoutDictionariesTests : PaneTests<SentenceUserControl>
+    {
+        public SentencePaneWithoutDictionariesTests() : base(PaneIndex.SetenceAnalyzer, Archives.Clear)
+        {
+        }
+
+        [Theory]
+        [InlineData("")]
+        [InlineData("English")]
+        [InlineData("Chinese - Simplified")]
+        public void SplitComesBackWhenNoLanguageIsChosenOrTheSplitFails(string language)
+        {
+            Control<ComboBox>("comboBoxLangSelect").SelectedItem = language;
+            Control<TextBox>("textBox_Original").Text = "Hello.";
+            var split = Control<Button>("buttonSplit");
+            split.PerformClick();
+            Ui.Until(() => split.Enabled, 5);
+            Assert.Equal("", Control<TextBox>("textBox_Output").Text);
+        }
+    }
 }

@@ -21,14 +21,18 @@ namespace Phonetic.Tests
 
             Assert.Equal(new[] { "Mr. Smith met Dr. Who.", " He slept.", " Then Mrs. Who left." }, sentence.SequenceSentenceData);
             Assert.Equal(new[] { "Mr", "Smith", "met", "Dr", "Who" }, sentence.EachWordsInSentence[0].SequenceData);
+            Assert.Equal(new[] { "Mr. Smith said:", " hi.", " Dr. Who" }, new Sentence("Mr. Smith said: hi. Dr. Who", SplitWay.AbbrevExcluded).SequenceSentenceData);
+            Assert.Equal(new[] { "Wait.", ".", ".", " what." }, new Sentence("Wait... what.", SplitWay.AbbrevExcluded).SequenceSentenceData);
         }
 
-        [Fact]
-        public void AbbrevExcludedKeepsTextWithoutAPeriodWhole()
+        [Theory]
+        [InlineData("no period here")]
+        [InlineData("Mr. Smith")]
+        public void AbbrevExcludedKeepsTextWithoutAPeriodWhole(string text)
         {
-            var sentence = new Sentence("no period here", SplitWay.AbbrevExcluded);
+            var sentence = new Sentence(text, SplitWay.AbbrevExcluded);
 
-            Assert.Equal(new[] { "no period here" }, sentence.SequenceSentenceData);
+            Assert.Equal(new[] { text }, sentence.SequenceSentenceData);
         }
 
         [Fact]
@@ -36,7 +40,7 @@ namespace Phonetic.Tests
         {
             var sentence = new SentenceCh("你好。再\r\n见！吗？好");
 
-            Assert.Equal(new[] { "你好。", "再见！吗？好" }, sentence.SequenceSentenceData);
+            Assert.Equal(new[] { "你好。", "再见！", "吗？", "好" }, sentence.SequenceSentenceData);
             Assert.Equal(new[] { "你", "好", "。" }, sentence.EachWordsInSentence[0].SequenceData);
         }
 

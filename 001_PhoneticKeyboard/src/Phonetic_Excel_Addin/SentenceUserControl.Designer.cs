@@ -133,7 +133,7 @@ namespace Phonetic_Excel_Addin
                 {
                     _cmuMng.DictDataLoadSuccess = false;
                 }
-                totalProcPrev += _cmu.ProcNum;
+                if (_cmu != null) totalProcPrev += _cmu.ProcNum;
                 if (progress != null) progress.Report((float)(totalProcPrev * 100 / totalProc));
             }
 
@@ -148,7 +148,7 @@ namespace Phonetic_Excel_Addin
                 {
                     _uniHanReadingMng.DictDataLoadSuccess = false;
                 }
-                totalProcPrev += _unihan.ProcNum;
+                if (_unihan != null) totalProcPrev += _unihan.ProcNum;
                 if (progress != null) progress.Report((float)(totalProcPrev * 100 / totalProc));
             }
 
@@ -163,7 +163,7 @@ namespace Phonetic_Excel_Addin
                 {
                     _cjkviVariantsMng.DictDataLoadSuccess = false;
                 }
-                totalProcPrev += _variants.ProcNum;
+                if (_variants != null) totalProcPrev += _variants.ProcNum;
                 if (progress != null) progress.Report((float)(totalProcPrev * 100 / totalProc));
             }
 
@@ -206,6 +206,10 @@ namespace Phonetic_Excel_Addin
                     Split_SimpleChinese(_langTradChinese);
                 });
             }
+            else
+            {
+                this.ButtonEnableUpdate();
+            }
         }
 
         private async void Split_SimpleChinese(string curLang)
@@ -222,7 +226,7 @@ namespace Phonetic_Excel_Addin
                     {
                         for (int iLoop = 0; iLoop < sentence.SequenceSentenceData.Count; iLoop++)
                         {
-                            float percent = (float)(iLoop * 100) / (sentence.SequenceSentenceData.Count - 1);
+                            float percent = (float)((iLoop + 1) * 100) / sentence.SequenceSentenceData.Count;
                             this.labelProgressConvert.BeginInvoke(new UpdateProgressHandler(this.ProgressUpdate), percent);
                             string outputSentence = sentence.SequenceSentenceData[iLoop] + "\r\n";
                             string outputTranslate = string.Empty;
@@ -288,15 +292,18 @@ namespace Phonetic_Excel_Addin
                         }
                     }
                 });
-                if (this.buttonSplit.IsDisposed == false)
-                {
-                    this.buttonSplit.Invoke(new UpdateButtonEnableDlg(this.ButtonEnableUpdate));
-                }
-
             }
             catch (Exception ex)
             {
                 _ = ex.Message;
+            }
+            finally
+            {
+                // The button comes back on every path, a failed split included.
+                if (this.buttonSplit.IsDisposed == false)
+                {
+                    this.buttonSplit.Invoke(new UpdateButtonEnableDlg(this.ButtonEnableUpdate));
+                }
             }
         }
 
@@ -314,7 +321,7 @@ namespace Phonetic_Excel_Addin
                     {
                         for (int iLoop = 0; iLoop < sentence.SequenceSentenceData.Count; iLoop++)
                         {
-                            float percent = (float)(iLoop * 100) / (sentence.SequenceSentenceData.Count - 1);
+                            float percent = (float)((iLoop + 1) * 100) / sentence.SequenceSentenceData.Count;
                             this.labelProgressConvert.BeginInvoke(new UpdateProgressHandler(this.ProgressUpdate), percent);
                             string outputSentence = sentence.SequenceSentenceData[iLoop] + "\r\n";
                             string outputTranslate = string.Empty;
@@ -344,14 +351,18 @@ namespace Phonetic_Excel_Addin
                         }
                     }
                 });
-                if (this.buttonSplit.IsDisposed == false)
-                {
-                    this.buttonSplit.Invoke(new UpdateButtonEnableDlg(this.ButtonEnableUpdate));
-                }
             }
             catch (Exception ex)
             {
                 _ = ex.Message;
+            }
+            finally
+            {
+                // The button comes back on every path, a failed split included.
+                if (this.buttonSplit.IsDisposed == false)
+                {
+                    this.buttonSplit.Invoke(new UpdateButtonEnableDlg(this.ButtonEnableUpdate));
+                }
             }
         }
 

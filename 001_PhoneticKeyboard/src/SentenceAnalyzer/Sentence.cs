@@ -120,7 +120,7 @@ namespace SentenceAnalyzer
                             else if (i < listIndex.Count - 2)
                             {
                                 //listIndex[i]+1到listIndex[i+1]切除：(包含listIndex[i]位置的字母)
-                                _sequenceSentenceData.Add(t.Substring(listIndex[i] + 1, listIndex[i + 1] + 1 - listIndex[i]));
+                                _sequenceSentenceData.Add(t.Substring(listIndex[i] + 1, listIndex[i + 1] - listIndex[i]));
                             }
                             else
                             {
@@ -132,9 +132,8 @@ namespace SentenceAnalyzer
                         //每一句话结束，拆分一次
                         for(int i=0;i<_sequenceSentenceData.Count;i++)
                         {
-                            // Anything after the last period in a piece is cut off. A piece
-                            // without any period gives in_ of -1, so Remove(0) leaves it empty.
-                            int in_ = _sequenceSentenceData[i].LastIndexOf("."); 
+                            // Anything after the last separator in a piece is cut off.
+                            int in_ = _sequenceSentenceData[i].LastIndexOfAny(chSeparatorForSentence); 
                             if ( _sequenceSentenceData[i].Length-1!= in_)
                             {
                                 if (_sequenceSentenceData[i].Length - 1 > in_)
@@ -143,6 +142,10 @@ namespace SentenceAnalyzer
                                 }
                             }
                         }
+                        // The text after the last remaining separator, or the whole text when every
+                        // separator ends an abbreviation, is the last sentence.
+                        int rest = listIndex.Count == 1 ? 0 : listIndex[listIndex.Count - 1] + 1;
+                        if (rest < t.Length) _sequenceSentenceData.Add(t.Substring(rest));
                         _eachWordsInSentence = new List<Words>();
                         for (int i = 0; i < _sequenceSentenceData.Count; i++)
                         {

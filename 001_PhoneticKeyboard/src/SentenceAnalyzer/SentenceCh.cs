@@ -6,7 +6,7 @@ namespace SentenceAnalyzer
     //中文章节分句
     public class SentenceCh : SentenceBase
     {
-        string[] separatorForWords_Chinese = { "。", "；", "：", "?", "!" };
+        string[] separatorForWords_Chinese = { "。", "；", "：", "?", "!", "？", "！" };
 
 
 
@@ -38,7 +38,7 @@ namespace SentenceAnalyzer
                         string sepStr = separatorForWords_Chinese[i];
                         // The nearest hit across all separators wins, whichever separator it is.
                         int t = total.IndexOf(sepStr, nextIndex);
-                        if ((t > 0) && (t < iMin))
+                        if ((t >= 0) && (t < iMin))
                             iMin = t;
                     }
                     // With no separator left, the rest of the text becomes the final sentence.
