@@ -69,7 +69,7 @@ namespace Phonetic.Tests
         }
 
         [Fact]
-        public void SpeechSelectsAndSpeaksEachNonEmptyCellInTurnAndStopHoldsItUntilRestart()
+        public void SpeechSelectsAndSpeaksEachNonEmptyCellInTurnAndStopHoldsItUntilRestartAndClosingThePaneEndsIt()
         {
             Start.Sheet.Range["B3"].Value = "hello";
             Start.Sheet.Range["B5"].Value = "unknown words too";
@@ -94,6 +94,19 @@ namespace Phonetic.Tests
                 Assert.Equal("Stand-in English Voice: hello" + Environment.NewLine + "Stand-in English Voice: unknown words too" + Environment.NewLine, spoken.Text);
             }
             Assert.Equal(new[] { "B5" }, selected);
+
+            StartAt(3, 2, 3);
+            using (var spoken = new SpokenText())
+            {
+                speech.PerformClick();
+                Ui.Until(() => spoken.Text.Contains("hello"));
+                Pane.Dispose();
+                for (int i = 0; i < 30; i++)
+                {
+                    Ui.Pump();
+                }
+                Assert.DoesNotContain("unknown", spoken.Text);
+            }
         }
     }
 }

@@ -308,6 +308,7 @@ namespace Phonetic_Excel_Addin
 
                     for (int i = 0; i < numericUpDown_NumOfCells.Value; i++)
                     {
+                        if (RefreshSpeachAndPhonetic) return;
                         object val = null;
                         if (_orientationVertical)
                         {

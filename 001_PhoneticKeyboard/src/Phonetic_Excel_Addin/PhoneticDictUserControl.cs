@@ -237,7 +237,7 @@ namespace Phonetic_Excel_Addin
                     _cmuMng.DictDataLoadSuccess = false;
                 }
 
-                curProcNum += _cmu.ProcNum;
+                if (_cmu != null) { curProcNum += _cmu.ProcNum; }
                 if (progress != null)
                 {
                     // The percentage is computed in long integer arithmetic and truncated before
@@ -261,7 +261,7 @@ namespace Phonetic_Excel_Addin
                 {
                     _uniHanReadingMng.DictDataLoadSuccess = false;
                 }
-                curProcNum += _unihan.ProcNum;
+                if (_unihan != null) { curProcNum += _unihan.ProcNum; }
                 if (progress != null)
                 {
                     progress.Report((float)(curProcNum * 100 / totalProcNum));
@@ -285,7 +285,7 @@ namespace Phonetic_Excel_Addin
                     _cjkviVariantsMng.DictDataLoadSuccess = false;
                 }
 
-                curProcNum += _variants.ProcNum;
+                if (_variants != null) { curProcNum += _variants.ProcNum; }
                 if (progress != null)
                 {
                     progress.Report((float)(curProcNum * 100 / totalProcNum));
@@ -349,6 +349,12 @@ namespace Phonetic_Excel_Addin
                 if (textBoxTargetWord.Text == string.Empty)
                 {
                     this.textBoxPronunciation.Text = string.Empty;
+                    return;
+                }
+
+                if (_cmu == null)
+                {
+                    this.textBoxPronunciation.Text = "No Pronuciation Dict Loaded";
                     return;
                 }
 

@@ -137,7 +137,7 @@ namespace ScalarInputUserControl
             this.numericUpDownUnicodeScalar.Hexadecimal = true;
             this.numericUpDownUnicodeScalar.Location = new System.Drawing.Point(46, 24);
             this.numericUpDownUnicodeScalar.Maximum = new decimal(new int[] {
-            2097151,
+            1114111,
             0,
             0,
             0});

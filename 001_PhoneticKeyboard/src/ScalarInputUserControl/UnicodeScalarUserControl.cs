@@ -58,9 +58,7 @@ namespace ScalarInputUserControl
                     textBoxForSMP.Text = "";
                     return;
                 }
-                // The spinner allows up to 0x1FFFFF, but ConvertFromUtf32 throws above 0x10FFFF.
-                // The catch below then swallows it, leaving the previous glyph shown with the
-                // surrogate label already cleared.
+                // The spinner stops at 0x10FFFF, the highest code point ConvertFromUtf32 takes.
                 textBoxForSMP.Text = Char.ConvertFromUtf32(value);
             }
             catch (Exception er)
