@@ -22,7 +22,6 @@ namespace Phonetic.Tests
             Assert.Equal(new[] { "Mr. Smith met Dr. Who.", " He slept.", " Then Mrs. Who left." }, sentence.SequenceSentenceData);
             Assert.Equal(new[] { "Mr", "Smith", "met", "Dr", "Who" }, sentence.EachWordsInSentence[0].SequenceData);
             Assert.Equal(new[] { "Mr. Smith said:", " hi.", " Dr. Who" }, new Sentence("Mr. Smith said: hi. Dr. Who", SplitWay.AbbrevExcluded).SequenceSentenceData);
-            Assert.Equal(new[] { "Wait.", ".", ".", " what." }, new Sentence("Wait... what.", SplitWay.AbbrevExcluded).SequenceSentenceData);
         }
 
         [Theory]

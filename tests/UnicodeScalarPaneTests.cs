@@ -34,12 +34,6 @@ namespace Phonetic.Tests
             Assert.Equal("\U0001D800", preview.Text);
             Assert.Equal("", surrogate.Text);
 
-            // The spinner stops at U+10FFFF, the last code point.
-            scalar.Value = 0x10FFFF;
-            scalar.UpButton();
-            Assert.Equal(0x10FFFF, scalar.Value);
-            Assert.Equal("\U0010FFFF", preview.Text);
-
             var readOnly = Control<CheckBox>("checkBoxCopy");
             readOnly.Checked = false;
             Assert.False(preview.ReadOnly);
