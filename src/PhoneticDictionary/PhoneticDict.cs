@@ -521,8 +521,8 @@ namespace PhoneticDictionary
                     rList.AddRange(validWords);
                 }
 
-                List<string> vChars1 = PhoneticDictUtility.GetRelationData(_unihan, candidate);
-                rList.AddRange(vChars1);
+                List<string> relationChars = PhoneticDictUtility.GetRelationData(_unihan, candidate);
+                rList.AddRange(relationChars);
             }
             if (bCjkviSimplified && _cjkviSimplified != null)
             {
@@ -532,8 +532,8 @@ namespace PhoneticDictionary
                     rList.AddRange(validWords);
                 }
 
-                List<string> vChars2 = PhoneticDictUtility.GetRelationData(_cjkviSimplified, candidate);
-                rList.AddRange(vChars2);
+                List<string> relationChars = PhoneticDictUtility.GetRelationData(_cjkviSimplified, candidate);
+                rList.AddRange(relationChars);
             }
             if (bCjkvi && _cjkvi != null)
             {
@@ -543,8 +543,8 @@ namespace PhoneticDictionary
                     rList.AddRange(validWords);
                 }
 
-                List<string> vChars3 = PhoneticDictUtility.GetRelationData(_cjkvi, candidate);
-                rList.AddRange(vChars3);
+                List<string> relationChars = PhoneticDictUtility.GetRelationData(_cjkvi, candidate);
+                rList.AddRange(relationChars);
             }
             if (bDypytz && _dypytz != null)
             {
@@ -554,8 +554,8 @@ namespace PhoneticDictionary
                     rList.AddRange(validWords);
                 }
 
-                List<string> vChars5 = PhoneticDictUtility.GetRelationData(_dypytz, candidate);
-                rList.AddRange(vChars5);
+                List<string> relationChars = PhoneticDictUtility.GetRelationData(_dypytz, candidate);
+                rList.AddRange(relationChars);
             }
             if (bHydzd && _hydzd != null)
             {
@@ -565,8 +565,8 @@ namespace PhoneticDictionary
                     rList.AddRange(validWords);
                 }
 
-                List<string> vChars6 = PhoneticDictUtility.GetRelationData(_hydzd, candidate);
-                rList.AddRange(vChars6);
+                List<string> relationChars = PhoneticDictUtility.GetRelationData(_hydzd, candidate);
+                rList.AddRange(relationChars);
             }
             if (bTwedu && _twedu != null)
             {
@@ -576,8 +576,8 @@ namespace PhoneticDictionary
                     rList.AddRange(validWords);
                 }
 
-                List<string> vChars8 = PhoneticDictUtility.GetRelationData(_twedu, candidate);
-                rList.AddRange(vChars8);
+                List<string> relationChars = PhoneticDictUtility.GetRelationData(_twedu, candidate);
+                rList.AddRange(relationChars);
             }
 
             IEnumerable<string> distinctWords = rList;

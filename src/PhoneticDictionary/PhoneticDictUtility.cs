@@ -775,48 +775,48 @@ namespace PhoneticDictionary
             swMakeData.Start();
 
             // Unihan Variants
-            var retDict1 = MakeDict_UnihanVariants(filePath_uniHan);
-            processNum += retDict1.Count * 2 * dicCount;
+            var unihanVariants = MakeDict_UnihanVariants(filePath_uniHan);
+            processNum += unihanVariants.Count * 2 * dicCount;
             if (progress != null)
             {
                 progress.Report((float)(((iniNum + processNum) * 100) / totalNum));
             }
 
             // Cjkvi - cjkvi-simplified.txt
-            var retDict2 = MakeDict_Cjkvi_CjkviSimplifiedVariants(filePath_cjkvi);
-            processNum += retDict2.Count * 2 * dicCount;
+            var cjkviSimplifiedVariants = MakeDict_Cjkvi_CjkviSimplifiedVariants(filePath_cjkvi);
+            processNum += cjkviSimplifiedVariants.Count * 2 * dicCount;
             if (progress != null)
             {
                 progress.Report((float)(((iniNum + processNum) * 100) / totalNum));
             }
 
             // Cjkvi - cjkvi-variants.txt
-            var retDict3 = MakeDict_Cjkvi_CjkviVariants(filePath_cjkvi);
-            processNum += retDict3.Count  * 2 * dicCount;
+            var cjkviVariants = MakeDict_Cjkvi_CjkviVariants(filePath_cjkvi);
+            processNum += cjkviVariants.Count  * 2 * dicCount;
             if (progress != null)
             {
                 progress.Report((float)(((iniNum + processNum) * 100) / totalNum));
             }
 
             // Cjkvi - dypytz-variants.txt
-            var retDict4 = MakeDict_Cjkvi_DypytzVariants(filePath_cjkvi);
-            processNum += retDict4.Count * 2 * dicCount;
+            var dypytzVariants = MakeDict_Cjkvi_DypytzVariants(filePath_cjkvi);
+            processNum += dypytzVariants.Count * 2 * dicCount;
             if (progress != null)
             {
                 progress.Report((float)(((iniNum + processNum) * 100) / totalNum));
             }
 
             // Cjkvi - hydzd-variants.txt
-            var retDict5 = MakeDict_Cjkvi_HydzdVariants(filePath_cjkvi);
-            processNum += retDict5.Count * 2 * dicCount;
+            var hydzdVariants = MakeDict_Cjkvi_HydzdVariants(filePath_cjkvi);
+            processNum += hydzdVariants.Count * 2 * dicCount;
             if (progress != null)
             {
                 progress.Report((float)(((iniNum + processNum) * 100) / totalNum));
             }
 
             // Cjkvi - twedu-variants.txt
-            var retDict6 = MakeDict_Cjkvi_TwEduVariants(filePath_cjkvi);
-            processNum += retDict6.Count * 2 * dicCount;
+            var tweduVariants = MakeDict_Cjkvi_TwEduVariants(filePath_cjkvi);
+            processNum += tweduVariants.Count * 2 * dicCount;
             if (progress != null)
             {
                 progress.Report((float)(((iniNum + processNum) * 100) / totalNum));
@@ -826,12 +826,12 @@ namespace PhoneticDictionary
 
             // Set
             data.Set(
-                            retDict1,
-                            retDict2,
-                            retDict3,
-                            retDict4,
-                            retDict5,
-                            retDict6
+                            unihanVariants,
+                            cjkviSimplifiedVariants,
+                            cjkviVariants,
+                            dypytzVariants,
+                            hydzdVariants,
+                            tweduVariants
                         );
             data.ElapesMillsec = swMakeData.ElapsedMilliseconds;
             data.ProcNum = processNum;

@@ -166,7 +166,7 @@ namespace PhoneticKeyboard
             0,
             0,
             0});
-            this.numericUpDown_KeyBoardMagnification.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.numericUpDown_KeyBoardMagnification.ValueChanged += new System.EventHandler(this.numericUpDown_KeyBoardMagnification_ValueChanged);
             // 
             // label_KeyBoardMagnification
             // 

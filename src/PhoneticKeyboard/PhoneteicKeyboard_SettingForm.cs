@@ -79,7 +79,7 @@ namespace PhoneticKeyboard
             _keyBoardSetting.KeyShapeType = ShapeType.Ellipse;
         }
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void numericUpDown_KeyBoardMagnification_ValueChanged(object sender, EventArgs e)
         {
             _keyBoardSetting.SetMagnificationFromPercent((int)numericUpDown_KeyBoardMagnification.Value);
         }

@@ -389,9 +389,9 @@ namespace PhoneticKeyboard
                     // characters, so the resulting array is laid out as 12 columns.
                     _keyBoardSetting.KeyColNum = 12;
                     // キー基準データを12キーとして生成する
-                    var cnt = KeyCharFactory.CreateFundamentalKeys_12(_keyBoardSetting.Magnification);
+                    var russianKey = KeyCharFactory.CreateFundamentalKeys_12(_keyBoardSetting.Magnification);
                     // 基準データを元に、ロシア語用に作りかえる）
-                    keyChars = KeyCharFactory.Create_RussianKey(cnt);
+                    keyChars = KeyCharFactory.Create_RussianKey(russianKey);
                     _keyBoardSetting.KeyRowNum = 4;
                     break;
                 case "Bopomofo":

@@ -12,7 +12,7 @@ namespace Phonetic_Excel_Addin
 {
     public partial class FlashcardsUserControl_Excel : UserControl
     {
-        public delegate void UpdateMakeBarcodeButtonHandler();
+        public delegate void UpdateButtonEnableHandler();
 
         private object _appHandle;
 
@@ -94,23 +94,23 @@ namespace Phonetic_Excel_Addin
 
             bool unZip = LanvaRen.AddinUtility.CheckAndMakeProgramData_UnzipFile("Phonetic", "COMMON", "Dict\\CmuDict\\my_cmu\\", "cmudict.dict");
             _unZipCmuDictExist = unZip;
-            Tuple<bool, string> preparationKneserNey = LanvaRen.AddinUtility.CheckAndMakeProgramDataPath("Phonetic", "COMMON", @"Dict\CmuDict\my_cmu\");
+            Tuple<bool, string> cmuUnzipPath = LanvaRen.AddinUtility.CheckAndMakeProgramDataPath("Phonetic", "COMMON", @"Dict\CmuDict\my_cmu\");
             if (!_unZipCmuDictExist)
             {
-                if (!preparationKneserNey.Item1)
+                if (!cmuUnzipPath.Item1)
                 {
                     return false;
                 }
 
                 // Extraction into my_cmu happens only when the unzipped dictionary was not found.
                 // The dictionary is always built from the my_cmu folder.
-                if (!PhoneticDictUtility.ExtractZips(resultAndProgramDataPath.Item2, ".dict", preparationKneserNey.Item2).Item1)
+                if (!PhoneticDictUtility.ExtractZips(resultAndProgramDataPath.Item2, ".dict", cmuUnzipPath.Item2).Item1)
                 {
                     return false;
                 }
             }
 
-            _cmu = PhoneticDictUtility.MakeDict(preparationKneserNey.Item2);
+            _cmu = PhoneticDictUtility.MakeDict(cmuUnzipPath.Item2);
             return true;
         }
 
@@ -227,7 +227,6 @@ namespace Phonetic_Excel_Addin
                                     cellStr = ExcelUtilityClass.GetColumnString(colStart + i) + (1 + rowStart).ToString("0");
                                 }
 
-                                var r = activeSheet.Range[cellStr];
                                 activeSheet.Range[cellStr].Value = _cmu.Dict[str];
                                 activeSheet.Range[cellStr].Select();
                                 System.Threading.Thread.Sleep(20);
@@ -246,7 +245,7 @@ namespace Phonetic_Excel_Addin
                 // on every path unless the control is gone.
                 if (!this.buttonGetPhoneticSymbol.IsDisposed)
                 {
-                    this.buttonGetPhoneticSymbol.Invoke(new UpdateMakeBarcodeButtonHandler(this.ButtonEnableUpdate));
+                    this.buttonGetPhoneticSymbol.Invoke(new UpdateButtonEnableHandler(this.ButtonEnableUpdate));
                 }
             }
         }
@@ -353,7 +352,6 @@ namespace Phonetic_Excel_Addin
                                         cellStr = ExcelUtilityClass.GetColumnString(colStart + i) + rowStart.ToString("0");
                                     }
 
-                                    var r = activeSheet.Range[cellStr];
                                     activeSheet.Range[cellStr].Select();
 
                                     // Speak is synchronous, so the worker stays busy until the
@@ -375,7 +373,7 @@ namespace Phonetic_Excel_Addin
             {
                 if (!this.buttonSpeech.IsDisposed)
                 {
-                    this.buttonSpeech.Invoke(new UpdateMakeBarcodeButtonHandler(this.ButtonSpeechEnableUpDate));
+                    this.buttonSpeech.Invoke(new UpdateButtonEnableHandler(this.ButtonSpeechEnableUpDate));
                 }
             }
         }

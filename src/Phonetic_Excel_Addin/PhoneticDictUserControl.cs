@@ -84,11 +84,11 @@ namespace Phonetic_Excel_Addin
             try
             {
 
-                using (SpeechSynthesizer recognizer = new SpeechSynthesizer())
+                using (SpeechSynthesizer synthesizer = new SpeechSynthesizer())
                 {
 
                     // Get the installed voices.
-                    foreach (InstalledVoice voice in recognizer.GetInstalledVoices())
+                    foreach (InstalledVoice voice in synthesizer.GetInstalledVoices())
                     {
 
                         VoiceInfo info = voice.VoiceInfo;
@@ -592,22 +592,22 @@ namespace Phonetic_Excel_Addin
 
                 // A new synthesizer is created and disposed on every click. Speak is synchronous
                 // and blocks the UI thread until playback ends.
-                using (SpeechSynthesizer recognizer = new SpeechSynthesizer())
+                using (SpeechSynthesizer synthesizer = new SpeechSynthesizer())
                 {
 
                     if (_curVoice == null)
                     {
-                        recognizer.SetOutputToDefaultAudioDevice();
+                        synthesizer.SetOutputToDefaultAudioDevice();
                     }
                     else
                     {
 
                         // SelectVoice throws if the named voice cannot be used. The catch below
                         // then skips speaking.
-                        recognizer.SelectVoice(_curVoice.Name);
+                        synthesizer.SelectVoice(_curVoice.Name);
                     }
 
-                    recognizer.Speak(this.textBoxTargetWord.Text);
+                    synthesizer.Speak(this.textBoxTargetWord.Text);
 
                 }
             }

@@ -57,60 +57,60 @@ namespace Phonetic_Excel_Addin
 
         public void CheckOriginalDictData()
         {
-            var result = LanvaRen.AddinUtility.CheckAndMakeProgramDataFile("Phonetic", "COMMON", "Dict\\CmuDict\\", "cmudict-master.zip");
-            _cmuMng.ZipDataExist = result.Item1;
-            _cmuMng.ZipDataPath = result.Item2;
+            var cmuFiles = LanvaRen.AddinUtility.CheckAndMakeProgramDataFile("Phonetic", "COMMON", "Dict\\CmuDict\\", "cmudict-master.zip");
+            _cmuMng.ZipDataExist = cmuFiles.Item1;
+            _cmuMng.ZipDataPath = cmuFiles.Item2;
 
-            var result2 = LanvaRen.AddinUtility.CheckAndMakeProgramDataFile("Phonetic", "COMMON", "Dict\\UniHan\\", "UniHan.zip");
-            _uniHanReadingMng.ZipDataExist = result2.Item1;
-            _uniHanReadingMng.ZipDataPath = result2.Item2;
-            _uniHanVariantsMng.ZipDataExist = result2.Item1;
-            _uniHanVariantsMng.ZipDataPath = result2.Item2;
+            var unihanFiles = LanvaRen.AddinUtility.CheckAndMakeProgramDataFile("Phonetic", "COMMON", "Dict\\UniHan\\", "UniHan.zip");
+            _uniHanReadingMng.ZipDataExist = unihanFiles.Item1;
+            _uniHanReadingMng.ZipDataPath = unihanFiles.Item2;
+            _uniHanVariantsMng.ZipDataExist = unihanFiles.Item1;
+            _uniHanVariantsMng.ZipDataPath = unihanFiles.Item2;
 
-            var result3 = LanvaRen.AddinUtility.CheckAndMakeProgramDataFile("Phonetic", "COMMON", "Dict\\Cjkvi\\", "cjkvi-variants-master.zip");
-            _cjkviVariantsMng.ZipDataExist = result3.Item1;
-            _cjkviVariantsMng.ZipDataPath = result3.Item2;
+            var cjkviFiles = LanvaRen.AddinUtility.CheckAndMakeProgramDataFile("Phonetic", "COMMON", "Dict\\Cjkvi\\", "cjkvi-variants-master.zip");
+            _cjkviVariantsMng.ZipDataExist = cjkviFiles.Item1;
+            _cjkviVariantsMng.ZipDataPath = cjkviFiles.Item2;
         }
 
         public void UnZipDict()
         {
-            var result = LanvaRen.AddinUtility.CheckAndMakeProgramDataPath("Phonetic", "COMMON", "Dict\\CmuDict\\my_cmu\\");
-            _cmuMng.UnzipDestPathExist = result.Item1;
-            _cmuMng.UnZipDestPath = result.Item2;
+            var hasCmuPath = LanvaRen.AddinUtility.CheckAndMakeProgramDataPath("Phonetic", "COMMON", "Dict\\CmuDict\\my_cmu\\");
+            _cmuMng.UnzipDestPathExist = hasCmuPath.Item1;
+            _cmuMng.UnZipDestPath = hasCmuPath.Item2;
 
-            var result2 = LanvaRen.AddinUtility.CheckAndMakeProgramData_UnzipFile("Phonetic", "COMMON", "Dict\\CmuDict\\my_cmu\\", "cmudict.dict");
-            _cmuMng.UnZipDataExist = result2;
+            var hasCmuFiles = LanvaRen.AddinUtility.CheckAndMakeProgramData_UnzipFile("Phonetic", "COMMON", "Dict\\CmuDict\\my_cmu\\", "cmudict.dict");
+            _cmuMng.UnZipDataExist = hasCmuFiles;
             if (_cmuMng.UnZipDataExist == false)
             {
-                var unzipResult = PhoneticDictionary.PhoneticDictUtility.ExtractZips(_cmuMng.ZipDataPath, ".dict", _cmuMng.UnZipDestPath);
-                _cmuMng.UnZipDataExist = unzipResult.Item1;
+                var unzip = PhoneticDictionary.PhoneticDictUtility.ExtractZips(_cmuMng.ZipDataPath, ".dict", _cmuMng.UnZipDestPath);
+                _cmuMng.UnZipDataExist = unzip.Item1;
             }
 
-            var result3 = LanvaRen.AddinUtility.CheckAndMakeProgramDataPath("Phonetic", "COMMON", "Dict\\UniHan\\my_unihan\\");
-            _uniHanReadingMng.UnzipDestPathExist = result3.Item1;
-            _uniHanReadingMng.UnZipDestPath = result3.Item2;
-            _uniHanVariantsMng.UnzipDestPathExist = result3.Item1;
-            _uniHanVariantsMng.UnZipDestPath = result3.Item2;
+            var hasUnihanPath = LanvaRen.AddinUtility.CheckAndMakeProgramDataPath("Phonetic", "COMMON", "Dict\\UniHan\\my_unihan\\");
+            _uniHanReadingMng.UnzipDestPathExist = hasUnihanPath.Item1;
+            _uniHanReadingMng.UnZipDestPath = hasUnihanPath.Item2;
+            _uniHanVariantsMng.UnzipDestPathExist = hasUnihanPath.Item1;
+            _uniHanVariantsMng.UnZipDestPath = hasUnihanPath.Item2;
 
-            bool result4 = LanvaRen.AddinUtility.CheckAndMakeProgramData_UnzipFile("Phonetic", "COMMON", "Dict\\UniHan\\my_unihan\\", "Unihan_Readings.txt");
-            _uniHanReadingMng.UnZipDataExist = result4;
+            bool hasUnihanFiles = LanvaRen.AddinUtility.CheckAndMakeProgramData_UnzipFile("Phonetic", "COMMON", "Dict\\UniHan\\my_unihan\\", "Unihan_Readings.txt");
+            _uniHanReadingMng.UnZipDataExist = hasUnihanFiles;
 
             if (_uniHanReadingMng.UnZipDataExist == false)
             {
-                var unzipResult2 = PhoneticDictionary.PhoneticDictUtility.ExtractZips(_uniHanReadingMng.ZipDataPath, ".txt", _uniHanReadingMng.UnZipDestPath);
-                _uniHanReadingMng.UnZipDataExist = unzipResult2.Item1;
-                _uniHanVariantsMng.UnzipDestPathExist = unzipResult2.Item1;
+                var unzip = PhoneticDictionary.PhoneticDictUtility.ExtractZips(_uniHanReadingMng.ZipDataPath, ".txt", _uniHanReadingMng.UnZipDestPath);
+                _uniHanReadingMng.UnZipDataExist = unzip.Item1;
+                _uniHanVariantsMng.UnzipDestPathExist = unzip.Item1;
             }
 
-            var result5 = LanvaRen.AddinUtility.CheckAndMakeProgramDataPath("Phonetic", "COMMON", "Dict\\Cjkvi\\my_cjkvi\\");
-            _cjkviVariantsMng.UnzipDestPathExist = result5.Item1;
-            _cjkviVariantsMng.UnZipDestPath = result5.Item2;
-            bool result6 = LanvaRen.AddinUtility.CheckAndMakeProgramData_UnzipFile("Phonetic", "COMMON", "Dict\\Cjkvi\\my_cjkvi\\", "cjkvi-simplified.txt");
-            _cjkviVariantsMng.UnZipDataExist = result6;
+            var hasCjkviPath = LanvaRen.AddinUtility.CheckAndMakeProgramDataPath("Phonetic", "COMMON", "Dict\\Cjkvi\\my_cjkvi\\");
+            _cjkviVariantsMng.UnzipDestPathExist = hasCjkviPath.Item1;
+            _cjkviVariantsMng.UnZipDestPath = hasCjkviPath.Item2;
+            bool hasCjkviFiles = LanvaRen.AddinUtility.CheckAndMakeProgramData_UnzipFile("Phonetic", "COMMON", "Dict\\Cjkvi\\my_cjkvi\\", "cjkvi-simplified.txt");
+            _cjkviVariantsMng.UnZipDataExist = hasCjkviFiles;
             if (_cjkviVariantsMng.UnZipDataExist == false)
             {
-                var unzipResult3 = PhoneticDictionary.PhoneticDictUtility.ExtractZips(_cjkviVariantsMng.ZipDataPath, ".txt", _cjkviVariantsMng.UnZipDestPath);
-                _cjkviVariantsMng.UnZipDataExist = unzipResult3.Item1;
+                var unzip = PhoneticDictionary.PhoneticDictUtility.ExtractZips(_cjkviVariantsMng.ZipDataPath, ".txt", _cjkviVariantsMng.UnZipDestPath);
+                _cjkviVariantsMng.UnZipDataExist = unzip.Item1;
             }
         }
 
@@ -196,14 +196,14 @@ namespace Phonetic_Excel_Addin
             {
                 await Task.Run(() =>
                 {
-                    Split_SimpleChinese(_langSimpChinese);
+                    Split_Chinese(_langSimpChinese);
                 });
             }
             else if (this.comboBoxLangSelect.Text == _langTradChinese)
             {
                 await Task.Run(() =>
                 {
-                    Split_SimpleChinese(_langTradChinese);
+                    Split_Chinese(_langTradChinese);
                 });
             }
             else
@@ -212,7 +212,7 @@ namespace Phonetic_Excel_Addin
             }
         }
 
-        private async void Split_SimpleChinese(string curLang)
+        private async void Split_Chinese(string curLang)
         {
             try
             {
