@@ -32,7 +32,6 @@ namespace PhoneticKeyboard
                     var separatedUnicodeList = new List<int>();
                     UnicodeType type = UnicodeType.Code;
 
-                    separatedUnicodeList = new List<int>();
                     // Two code units that form a surrogate pair are one supplementary character;
                     // any other multi-unit element is treated as combining. A single unit stays
                     // Code.
@@ -51,7 +50,7 @@ namespace PhoneticKeyboard
                     {
                         // Stores UTF-16 code units, not code points, so a surrogate pair adds two
                         // values.
-                        separatedUnicodeList.Add((int)te[index]);
+                        separatedUnicodeList.Add(te[index]);
                     }
 
                     result.Add(new UnitChar(te, separatedUnicodeList, type));
