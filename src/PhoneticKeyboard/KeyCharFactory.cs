@@ -1463,7 +1463,7 @@ namespace PhoneticKeyboard
         /// whose labels are pinyin spellings such as "zh" and "ng", not key names. Slots 58 and 59
         /// stay unset.
         /// </summary>
-        public static KeyChar[] CreatePinyinIPA_12(float magnitde = 1)
+        public static KeyChar[] CreatePinyinIPA_12(float magnitude = 1)
         {
             //keyChars
             KeyChar[] fundamentalKeys_pinyinIPA = null;
@@ -1689,9 +1689,7 @@ namespace PhoneticKeyboard
 
                 for (int i = 0; i < 60; i++)
                 {
-                    // The parameter is spelled magnitde. It works as magnitude does elsewhere and
-                    // scales every offset.
-                    fundamentalKeys_pinyinIPA[i].SetShowOffsetPosFromCenter(-25, -25, 0, 0, 0, -25, magnitde);
+                    fundamentalKeys_pinyinIPA[i].SetShowOffsetPosFromCenter(-25, -25, 0, 0, 0, -25, magnitude);
                 }
             }
             catch (Exception ex)
@@ -1707,8 +1705,8 @@ namespace PhoneticKeyboard
         /// <summary>
         /// ピンイン IPA
         /// </summary>
-        /// <param name="magnitde"></param>
-        public static KeyChar[] CreatePinyinIPA_10(float magnitde = 1)
+        /// <param name="magnitude"></param>
+        public static KeyChar[] CreatePinyinIPA_10(float magnitude = 1)
         {
             //keyChars
             KeyChar[] fundamentalKeys_pinyinIPA = null;
@@ -1911,7 +1909,7 @@ namespace PhoneticKeyboard
 
                 for (int i = 0; i < 50; i++)
                 {
-                    fundamentalKeys_pinyinIPA[i].SetShowOffsetPosFromCenter(-25, -25, 0, 0, 0, -25, magnitde);
+                    fundamentalKeys_pinyinIPA[i].SetShowOffsetPosFromCenter(-25, -25, 0, 0, 0, -25, magnitude);
                 }
             }
             catch (Exception ex)
