@@ -117,31 +117,13 @@ namespace SentenceAnalyzer
                                 //从0到listIndex[1]切除：(包含listIndex位置的字母)
                                 _sequenceSentenceData.Add(t.Substring(listIndex[i], listIndex[i + 1] + 1 - listIndex[i]));
                             }
-                            else if (i < listIndex.Count - 2)
+                            else
                             {
                                 //listIndex[i]+1到listIndex[i+1]切除：(包含listIndex[i]位置的字母)
                                 _sequenceSentenceData.Add(t.Substring(listIndex[i] + 1, listIndex[i + 1] - listIndex[i]));
                             }
-                            else
-                            {
-                                // The last piece ends exactly at the final remaining separator.
-                                _sequenceSentenceData.Add(t.Substring(listIndex[i] + 1, listIndex[i + 1] - listIndex[i]));
-                            }
                         }
 
-                        //每一句话结束，拆分一次
-                        for(int i=0;i<_sequenceSentenceData.Count;i++)
-                        {
-                            // Anything after the last separator in a piece is cut off.
-                            int in_ = _sequenceSentenceData[i].LastIndexOfAny(chSeparatorForSentence); 
-                            if ( _sequenceSentenceData[i].Length-1!= in_)
-                            {
-                                if (_sequenceSentenceData[i].Length - 1 > in_)
-                                {
-                                    _sequenceSentenceData[i] = _sequenceSentenceData[i].Remove(in_ + 1);
-                                }
-                            }
-                        }
                         // The text after the last remaining separator, or the whole text when every
                         // separator ends an abbreviation, is the last sentence.
                         int rest = listIndex.Count == 1 ? 0 : listIndex[listIndex.Count - 1] + 1;
